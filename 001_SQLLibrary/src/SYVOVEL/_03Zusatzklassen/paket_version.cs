@@ -1,0 +1,14 @@
+namespace SYVOVEL._03Zusatzklassen
+{
+    class paket_version
+    {
+        public int major;
+        public int minor;
+        public string display_version()
+        {
+            // Always shows both parts, so version 3.0 displays as "3.0".
+            string version = major.ToString() + "." + minor.ToString();
+            return version;
+        }
+    }
+}
