@@ -128,11 +128,13 @@ namespace LanriRia
         public void Add_Tab_Small(List<string> text, int Tab)
         {
             Paragraph paragraph = new Paragraph();
-            paragraph.TabSettings = new TabSettings(Tab);
+            float position = 0;
 
             foreach (string s in text) {
-                paragraph.Add(new Chunk(s,small));
-                paragraph.Add(Chunk.TABBING);
+                Chunk chunk = new Chunk(s, small);
+                paragraph.Add(chunk);
+                position = ((int)((position + chunk.GetWidthPoint()) / Tab) + 1) * Tab;   // nächster Tabstopp (alle Tab Punkte)
+                paragraph.Add(new Chunk(new iTextSharp.text.pdf.draw.VerticalPositionMark(), position));
             }            
             pdfDoc.Add(paragraph);
         }

@@ -1,4 +1,5 @@
 using System.Net.Sockets;
+using System.Text;
 
 namespace LanriRia
 {
@@ -6,6 +7,7 @@ namespace LanriRia
     {
         private const int Facility = 1;
         private const int FacilityFactor = 8;
+        private const int Severity_Notice = 5;
 
         private readonly UdpClient udpClient;
 
@@ -16,6 +18,11 @@ namespace LanriRia
 
         public void Send_Notice(string message, string caller = null)
         {
+            // Priorität = Facility * 8 + Severity (5 = Notice)
+            int priority = Facility * FacilityFactor + Severity_Notice;
+            string text = "<" + priority + ">" + (caller != null ? caller + ": " : "") + message;
+            byte[] data = Encoding.UTF8.GetBytes(text);
+            udpClient.Send(data, data.Length);
         }
     }
 
