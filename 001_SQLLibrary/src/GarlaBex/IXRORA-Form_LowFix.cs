@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing;
-using IXRORA;
+using static GarlaBex.IXRORA;
 using GarlaBex.Resources;
 
 namespace GarlaBex
