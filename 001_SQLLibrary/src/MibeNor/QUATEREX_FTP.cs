@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 using LanriRia;
 
 namespace MibeNor

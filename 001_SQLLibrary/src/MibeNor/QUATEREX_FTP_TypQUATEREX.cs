@@ -4,7 +4,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LanriRia;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 
 namespace MibeNor
 {

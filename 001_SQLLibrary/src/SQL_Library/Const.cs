@@ -881,4 +881,22 @@ namespace SQL_Library
             public const int TORVETO_INSTALL = 2;
         }
     }
+
+    public class AssemblyGet
+    {
+        public static string Version()
+        {
+            string ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            string ret = ver.Substring(0, ver.Length -2); // letze zwei Ziffern weg (build) - für den Anwender relevant
+            return ret;
+        } // func
+
+        public static string Name()
+        {
+            string name = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+            string ret = name;
+            return ret;
+        } // func
+
+    } // class
  }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Typ;
+using static SQL_Library.Typ;
 using SQL_Library;
 using System.Data.SQLite;
 using System.IO;
@@ -124,7 +124,7 @@ namespace SQL_Library
             { }
             else
             {
-                _errorCode = (int)SqlExcetion.SQL_Errors.Code.Create_Globals_Tabelle;
+                _errorCode = (int)SqlExcetion.SQL_Errors.Code.TABLE_CREATE;
                 ErrorException(_errorCode, tableName);
             }
         }
@@ -146,7 +146,7 @@ namespace SQL_Library
             tbGruppe.Name = nameGroup;
             bool OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeOK, tbGruppe.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, tbGruppe.Name); }
             tbGruppe.IDX_Parents = -1;
             if (nameParents != null)
             {
@@ -155,17 +155,17 @@ namespace SQL_Library
                 tbGruppe.Name = nameParents;
                 OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
                 if (!OK)
-                { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeError, tbGruppe.Name); }
+                { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
                 tbGruppe.IDX_Parents = tbGruppe.IDX;
             }
             tbGruppe.Name = nameGroup;
             OK = Tabelle_Gruppe_Global.Insert(_command, tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.InsertTableGruppeError, tbGruppe.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_INSERT, tbGruppe.Name); }
             //************* testen
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeError, tbGruppe.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             bool ok = true;
             return ok;
         }
@@ -179,7 +179,7 @@ namespace SQL_Library
             tbGruppe.Name = nameGroup;
             bool OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeError, tbGruppe.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             int myIDX = tbGruppe.IDX;
             int idxParent = -1;
             if (nameParents != null)
@@ -187,7 +187,7 @@ namespace SQL_Library
                 tbGruppe.Name = nameParents;
                 OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
                 if (!OK)
-                { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeError, tbGruppe.Name); }
+                { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
                 idxParent = tbGruppe.IDX;
             }
             tbGruppe.IDX = myIDX;
@@ -195,7 +195,7 @@ namespace SQL_Library
             tbGruppe.IDX_Parents = idxParent;
             OK = Tabelle_Gruppe_Global.Update(_command, tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.UpdateTableGruppeError, nameGroup); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_UPDATE, nameGroup); }
             bool ok = true;
             return ok;
         }
@@ -209,17 +209,17 @@ namespace SQL_Library
             tbGruppe.Name = nameGroup;
             bool OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeError, nameGroup); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, nameGroup); }
             List<TabelleGruppe> list = new List<TabelleGruppe>();
             OK = Tabelle_Gruppe_Global.Select_idxParents(_command, tbGruppe.IDX, ref list);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.Select_Parents, nameGroup); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_SELECT, nameGroup); }
             OK = Tabelle_Gruppe_Global.Delete(_command, nameGroup);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.DeleteTableGruppeError, nameGroup); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_DELETE, nameGroup); }
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeOK, nameGroup); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, nameGroup); }
             bool ok = true;
             return ok;
         }
@@ -244,24 +244,24 @@ namespace SQL_Library
             tbComputer.Name = nameComputer;
             bool OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableComputerOK, tbComputer.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS, tbComputer.Name); }
             //Gruppe   IDX-Gueltigkeit
             tbGruppe.Name = nameGruppe;
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeError, tbGruppe.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             //Computer************
             tbComputer.IDX_GLOBAL_GROUPS = tbGruppe.IDX;
             tbComputer.MAC_Adresse = mac;
             tbComputer.MAC_Default = mac;
             OK = Tabelle_Computer_Global_HDG.Insert(_command, tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.InsertTableComputerError, tbComputer.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_INSERT, tbComputer.Name); }
             //************ testen
             tbComputer.Name = nameComputer;
             OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableComputerError, tbComputer.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, tbComputer.Name); }
             bool ok = true;
             return ok;
 
@@ -278,7 +278,7 @@ namespace SQL_Library
             old_tbComputer.Name = nameComputer;
             bool OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref old_tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableComputerError, nameComputer); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, nameComputer); }
             tbComputer.IDX = old_tbComputer.IDX;
 
             //Gruppe   IDX-Gueltigkeit
@@ -286,7 +286,7 @@ namespace SQL_Library
             tbGruppe.Name = nameGruppe;
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableGruppeError, tbGruppe.Name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             //Computer************
             bool ok;
             // nameGruppe equals the name found, unless the lookup changes Name, so the group index
@@ -309,7 +309,7 @@ namespace SQL_Library
 
                 OK = Tabelle_Computer_Global_HDG.Update(_command, tbComputer);
                 if (!OK)
-                { ErrorException((int)SqlExcetion.SQL_Errors.Code.UpdateTableComputerError, nameComputer); }
+                { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_UPDATE, nameComputer); }
                 ok = true;
             }
             return ok;
@@ -326,18 +326,18 @@ namespace SQL_Library
             //Computer************* 
             bool OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableComputerError, name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, name); }
             OK = Tabelle_Computer_Global_HDG.Delete(_command, name);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.DeleteTableComputerError, name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_DELETE, name); }
             // The index comes from the lookup above, because the row no longer exists at this
             // point.
             OK = Tabelle_TORVETO_Auftrag.Delete_Idx(_command, tbComputer.IDX);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.DeleteTableAuftragOfComputerError, name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.AUFTRAG_DELETE, name); }
             OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.SelectTableComputerOK, name); }
+            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS, name); }
             bool ok = true;
             return ok;
         }

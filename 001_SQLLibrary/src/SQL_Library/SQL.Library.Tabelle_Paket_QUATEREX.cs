@@ -105,14 +105,13 @@ namespace SQL_Library
                 command.Parameters.AddWithValue("@name", ds.Name ?? "");
                 reader = command.ExecuteReader();
                 // Read is not checked; with no matching name the field access throws and false is
-                // returned. Since ds is only replaced after Read, the caller's record keeps its
-                // old values in that case.
+                // returned. Since ds is only replaced after the first field is read, the caller's
+                // record keeps its old values in that case.
                 reader.Read();
                 // ds is replaced by a new object here, so fields not read back below are reset to
                 // their defaults.
-                ds = new Typ.TabellePaket();
                 // Übertrage ID in den DS
-                ds.IDX = Convert.ToInt32(reader[Const.paketFN.IDX]);
+                ds = new Typ.TabellePaket { IDX = Convert.ToInt32(reader[Const.paketFN.IDX]) };
                 ds.Beschreibung = Convert.ToString(reader[Const.paketFN.BESCHREIBUNG]);
                 ds.Name = Convert.ToString(reader[Const.paketFN.NAME]);
                 ds.ID = Convert.ToString(reader[Const.paketFN.ID]);
@@ -467,9 +466,7 @@ namespace SQL_Library
         {
             try
             {
-                // Uses the group index column name constant for the package table, which only
-                // works as long as both constants name the same column.
-                command.CommandText = $"DELETE FROM {tabelle} WHERE {Const.gruppeFN.IDX}={idx}";
+                command.CommandText = $"DELETE FROM {tabelle} WHERE {Const.paketFN.IDX}={idx}";
                 command.ExecuteNonQuery();
                 return true;
             }

@@ -20,14 +20,14 @@ namespace SQL_Library
         {
             try
             {
-                // Both index columns get their type from Const.intFN.INTEGER. There is no unique
+                // Both index columns get their type from Const.Sql.DataType.ZAHL. There is no unique
                 // constraint, so the same computer can be assigned to the same group more than
                 // once.
                 command.CommandText = $@"CREATE TABLE IF NOT EXISTS {Const.TabelleSql.QUATEREX_ZGRUPPE_COMPUTER} 
                                     (
                                         {Const.ZuGruppeFN.IDX} INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,
-                                        {Const.ZuGruppeFN.IDX_ZUGRUPPE} {Const.intFN.INTEGER},
-                                        {Const.ZuGruppeFN.IDX_COMPUTER} {Const.intFN.INTEGER}
+                                        {Const.ZuGruppeFN.IDX_ZUGRUPPE} {Const.Sql.DataType.ZAHL},
+                                        {Const.ZuGruppeFN.IDX_COMPUTER} {Const.Sql.DataType.ZAHL}
                                     )";
                 command.ExecuteNonQuery();
                 // The version entry is written on every call, even when the table already existed.

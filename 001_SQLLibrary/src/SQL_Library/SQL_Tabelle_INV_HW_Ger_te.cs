@@ -29,7 +29,7 @@ namespace SQL_Library
                                         {3} INTEGER NOT NULL PRIMARY KEY AUTOINCREMENT,
                                         {4} {1}
                                     )",
-                                    TABELLE, Const.SqlType.TEXT, Const.SqlType.INTEGER,
+                                    TABELLE, Const.Sql.DataType.TEXT, Const.Sql.DataType.ZAHL,
                                     Feld.IDX,
                                     Feld.Gerät
                                     );

@@ -255,7 +255,7 @@ namespace SQL_Library
                 Const.auftragFN.ERROR_DISABLE + " = @" + Const.auftragFN.ERROR_DISABLE + " , " +
                 Const.auftragFN.IDX_IMAGE + " = @" + Const.auftragFN.IDX_IMAGE + " , " +
                 Const.auftragFN.KEY_IMAGE + " = @" + Const.auftragFN.KEY_IMAGE + " WHERE " +
-                Const.paketFN.IDX + " = @" + Const.paketFN.IDX;
+                Const.auftragFN.IDX + " = @" + Const.auftragFN.IDX;
 
             // The command is created on its own connection and is never disposed here.
             SQLiteCommand command = new SQLiteCommand(txt, connection);
@@ -342,7 +342,7 @@ namespace SQL_Library
                                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET,
                                     Const.auftragFN.IDX,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
-                                    Const.rolleComputerFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
+                                    Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.rolleAuswahlFN.SOLL, Const.QUATEREX_ComputerFN.AUSWAHL);
 
                 command.ExecuteNonQuery();
@@ -399,7 +399,7 @@ namespace SQL_Library
                                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET,
                                     Const.auftragFN.IDX,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
-                                    Const.rolleComputerFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
+                                    Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.rolleAuswahlFN.SOLL, 
                                     Const.auftragFN.MODE, 2);
 
@@ -444,7 +444,7 @@ namespace SQL_Library
                                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET,
                                     Const.auftragFN.PLANUNG_SOLL,
-                                    Const.rolleComputerFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET,
+                                    Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET,
                                     Const.auftragFN.KEY_IMAGE, 34, 
                                     Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.rolleAuswahlFN.SOLL, Const.QUATEREX_ComputerFN.AUSWAHL
@@ -517,7 +517,7 @@ namespace SQL_Library
                                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET,
                                     Const.auftragFN.IDX,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
-                                    Const.rolleComputerFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
+                                    Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.rolleAuswahlFN.SOLL, Const.QUATEREX_ComputerFN.AUSWAHL);
 
                 command.ExecuteNonQuery();
@@ -578,7 +578,7 @@ namespace SQL_Library
                                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET,
                                     Const.auftragFN.IDX,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
-                                    Const.rolleComputerFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
+                                    Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.auftragFN.MODE, 1,
                                     Const.TabelleSql.QUATEREX_PAKET, Const.paketFN.IDX, Const.paketFN.KONFIGUARTIONSPAKET );
                                     
@@ -639,7 +639,7 @@ namespace SQL_Library
                                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET,
                                     Const.auftragFN.IDX,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
-                                    Const.rolleComputerFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
+                                    Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.auftragFN.MODE, 1,
                                     Const.TabelleSql.QUATEREX_PAKET, Const.paketFN.IDX, Const.paketFN.KONFIGUARTIONSPAKET);
 
@@ -716,7 +716,7 @@ namespace SQL_Library
                                                 )
                                             ",
                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET, Const.auftragFN.IDX,
-                    Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.MODE, Const.rolleComputerFN.IDX_COMPUTER, 
+                    Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.MODE, Const.ZuGruppeFN.IDX_COMPUTER, 
                     Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle, Const.rolleAuswahlFN.SOLL, Const.QUATEREX_ComputerFN.AUSWAHL);
 
                 command.ExecuteNonQuery();
@@ -756,7 +756,7 @@ namespace SQL_Library
                                         ) AND
                                         {0}.{5}=0",
                     Const.TabelleSql.QUATEREX_AUFTRAG, Const.TabelleSql.QUATEREX_ROLLE_COMPUTER_PAKET, Const.auftragFN.IDX,
-                    Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.MODE, Const.rolleComputerFN.IDX_COMPUTER, 
+                    Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.MODE, Const.ZuGruppeFN.IDX_COMPUTER, 
                     Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle);
 
                 command.ExecuteNonQuery();

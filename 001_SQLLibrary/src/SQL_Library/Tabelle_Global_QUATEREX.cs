@@ -193,10 +193,9 @@ namespace SQL_Library
 			SQLiteDataReader f_reader = null;
 			try
 			{
-				// The filter uses the column name from gruppeFN, not globalFN, and compares IDX as
-				// a quoted string. It relies on both constants naming the same column and on
-				// SQLite comparing the text '1' with a stored integer 1.
-				command.CommandText = "SELECT * FROM  " + Const.TabelleSql.QUATEREX_GLOBAL + " WHERE " + Const.gruppeFN.IDX + "='" + dsGlobal.IDX.ToString() + "'";
+				// IDX is compared as a quoted string; SQLite compares the text '1' with a stored
+				// integer 1.
+				command.CommandText = "SELECT * FROM  " + Const.TabelleSql.QUATEREX_GLOBAL + " WHERE " + Const.globalFN.IDX + "='" + dsGlobal.IDX.ToString() + "'";
 				f_reader = command.ExecuteReader();
 
 				// Read is unchecked. When no row matches, the first column access throws and the

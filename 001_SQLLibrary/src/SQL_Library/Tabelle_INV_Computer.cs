@@ -188,9 +188,7 @@ namespace SQL_Library
                 foreach (DataRow dataRow in table.Rows)
                 {
                     TypDS ds = new TypDS();
-                    // IDX is filled from the IDX_Computer column, so in lists built here IDX
-                    // equals IDX_Computer and not the row key.
-                    ds.IDX = Convert.ToInt32(dataRow[Feld.IDX_COMPUTER]);
+                    ds.IDX = Convert.ToInt32(dataRow[Feld.IDX]);
                     ds.IDX_Computer = Convert.ToInt32(dataRow[Feld.IDX_COMPUTER]);
                     ds.Guid = Convert.ToUInt32(dataRow[Feld.GUID]);
                     ds.Datum = Convert.ToString(dataRow[Feld.DATUM]);

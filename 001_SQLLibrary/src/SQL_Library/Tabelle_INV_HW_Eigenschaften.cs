@@ -31,7 +31,7 @@ namespace SQL_Library
                                         {5} {1},
                                         {6} {1}
                                     )",
-                                    TABELLE, Const.SqlType.TEXT, Const.SqlType.INTEGER,
+                                    TABELLE, Const.Sql.DataType.TEXT, Const.Sql.DataType.ZAHL,
                                     Feld.IDX,
                                     Feld.Key,
                                     Feld.Anzeige,

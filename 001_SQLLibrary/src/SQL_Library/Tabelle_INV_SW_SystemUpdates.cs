@@ -35,7 +35,7 @@ namespace SQL_Library
                                         {4} {2},
                                         {5} {1}
                                     )",
-                    TABELLE, Const.SqlType.TEXT, Const.SqlType.INTEGER,
+                    TABELLE, Const.Sql.DataType.TEXT, Const.Sql.DataType.ZAHL,
                     Feld.IDX,
                     Feld.IDX_COMPUTER,
                     Feld.UPDATE);

@@ -110,10 +110,7 @@ namespace SQL_Library
                 reader = command.ExecuteReader();
                 reader.Read();
 
-                // The primary key is read by a column name from Const.torvetoAuftagFN rather than
-                // PaketEinstellung00_IDX. Reading it only works while both resolve to the same
-                // column name.
-                ds.IDX = Convert.ToInt32(reader[Const.torvetoAuftagFN.IDX]);
+                ds.IDX = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung00_IDX]);
                 ds.IDX_Paket = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung01_IDX_Paket]);
                 ds.Name = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung02_Name]);
                 ds.Beschreibung = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung03_Beschreibung]);
@@ -158,7 +155,7 @@ namespace SQL_Library
                 reader = command.ExecuteReader();
                 reader.Read();
 
-                ds.IDX = Convert.ToInt32(reader[Const.torvetoAuftagFN.IDX]);
+                ds.IDX = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung00_IDX]);
                 ds.IDX_Paket = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung01_IDX_Paket]);
                 ds.Name = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung02_Name]);
                 ds.Beschreibung = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung03_Beschreibung]);
@@ -202,7 +199,7 @@ namespace SQL_Library
                 {
                     Typ.TabellePaketEinstellung ds = new Typ.TabellePaketEinstellung();
 
-                    ds.IDX = Convert.ToInt32(reader[Const.torvetoAuftagFN.IDX]);
+                    ds.IDX = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung00_IDX]);
                     ds.IDX_Paket = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung01_IDX_Paket]);
                     ds.Name = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung02_Name]);
                     ds.Beschreibung = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung03_Beschreibung]);
@@ -300,7 +297,7 @@ namespace SQL_Library
                 reader = command.ExecuteReader();
                 reader.Read();
 
-                ds.IDX = Convert.ToInt32(reader[Const.torvetoAuftagFN.IDX]);
+                ds.IDX = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung00_IDX]);
                 ds.IDX_Paket = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung01_IDX_Paket]);
                 ds.Name = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung02_Name]);
                 ds.Beschreibung = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung03_Beschreibung]);
@@ -343,7 +340,7 @@ namespace SQL_Library
                 // method returns false with ds unchanged.
                 reader.Read();
 
-                ds.IDX = Convert.ToInt32(reader[Const.torvetoAuftagFN.IDX]);
+                ds.IDX = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung00_IDX]);
                 ds.IDX_Paket = Convert.ToInt32(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung01_IDX_Paket]);
                 ds.Name = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung02_Name]);
                 ds.Beschreibung = Convert.ToString(reader[RESOURCE.Resource_FeldnameQUATEREX.PaketEinstellung03_Beschreibung]);

@@ -1,7 +1,7 @@
 using System;
 using System.Data.SQLite;
-using Const;
-using Typ;
+using static SQL_Library.Const;
+using static SQL_Library.Typ;
 
 namespace SQL_Library
 {
@@ -26,7 +26,7 @@ namespace SQL_Library
                                     Const.TabelleSql.GLOBAL_PCW_PWD,
                                     Const.Global_PcwPwd_FN.IDX,
                                     Const.Global_PcwPwd_FN.PASSWORD,
-                                    Const.SqlType.TEXT
+                                    Const.Sql.DataType.TEXT
                                     );
 
                 command.ExecuteNonQuery();

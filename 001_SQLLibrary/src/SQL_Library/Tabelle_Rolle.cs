@@ -81,8 +81,7 @@ namespace SQL_Library
 
                 reader = command.ExecuteReader();
                 reader.Read();
-                ds = new Typ.TabelleRolle();
-                ds.IDX          = Convert.ToInt32(reader[Const.rolleFN.IDX]);
+                ds = new Typ.TabelleRolle { IDX = Convert.ToInt32(reader[Const.rolleFN.IDX]) };
                 ds.Name         = reader[Const.rolleFN.NAME].ToString();
                 ds.Beschreibung = reader[Const.rolleFN.BESCHREIBUNG].ToString();
                 reader.Close();

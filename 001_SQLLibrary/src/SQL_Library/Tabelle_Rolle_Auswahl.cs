@@ -93,9 +93,7 @@ namespace SQL_Library
                 reader = command.ExecuteReader();
                 reader.Read();
 
-                ds = new Typ.TabelleRolleAuswahl();
-
-                ds.IDX              = Convert.ToInt32(reader[Const.rolleAuswahlFN.IDX]);
+                ds = new Typ.TabelleRolleAuswahl { IDX = Convert.ToInt32(reader[Const.rolleAuswahlFN.IDX]) };
                 ds.IDX_ZuGruppe     = Convert.ToInt32(reader[Const.rolleAuswahlFN.IDX_ZUGRUPPE]);
                 ds.IDX_RollePaket   = Convert.ToInt32(reader[Const.rolleAuswahlFN.IDX_ROLLE_PAKET]);
                 // Convert.ToBoolean turns a stored 0 into false and any other number into true.

@@ -1,7 +1,7 @@
 using System;
 using System.Data.SQLite;
-using Const;
-using Typ;
+using static SQL_Library.Const;
+using static SQL_Library.Typ;
 
 namespace SQL_Library
 {
@@ -31,7 +31,7 @@ namespace SQL_Library
                                     Const.Global_Share_FN.USER,
                                     Const.Global_Share_FN.PASSWORD,
                                     Const.Global_Share_FN.PAKETE,
-                                    Const.SqlType.TEXT);
+                                    Const.Sql.DataType.TEXT);
                 command.ExecuteNonQuery();
                 #region Version Speichern
 

@@ -35,11 +35,11 @@ namespace SQL_Library
                                     Tabelle_INV_SW_Computer.Feld.IDX,
                                     Tabelle_INV_SW_Computer.Feld.IDX_COMPUTER,
                                     Tabelle_INV_SW_Computer.Feld.IDX_SOFTWARE,
-                                    Tabelle_INV_SW_Computer.Feld.INSTALL_DAT,
+                                    Tabelle_INV_SW_Computer.Feld.INSTALL_DATA,
                                     Tabelle_INV_SW_Produkte.TABELLE,
                                     Tabelle_INV_SW_Produkte.Feld.IDX,
-                                    Tabelle_INV_SW_Produkte.Feld.NAME,
-                                    Tabelle_INV_SW_Produkte.Feld.VERSION,
+                                    Tabelle_INV_SW_Produkte.Feld.Name,
+                                    Tabelle_INV_SW_Produkte.Feld.Version,
                                     Const.TabelleSql.GLOBAL_COMPUTER,
                                     Const.Global_ComputerFN.IDX,
                                     Const.Global_ComputerFN.IDX_GLOBAL_GROUPS
@@ -121,9 +121,9 @@ namespace SQL_Library
             public static string IDX_COMPUTER = Tabelle_INV_SW_Computer.Feld.IDX_COMPUTER;
             public static string IDX_GRUPPE = Const.Global_ComputerFN.IDX_GLOBAL_GROUPS;
             public static string IDX_SOFTWARE = Tabelle_INV_SW_Computer.Feld.IDX_SOFTWARE;
-            public static string INSTALL_DAT = Tabelle_INV_SW_Computer.Feld.INSTALL_DAT;
-            public static string NAME = Tabelle_INV_SW_Produkte.Feld.NAME;
-            public static string VERSION = Tabelle_INV_SW_Produkte.Feld.VERSION;
+            public static string INSTALL_DAT = Tabelle_INV_SW_Computer.Feld.INSTALL_DATA;
+            public static string NAME = Tabelle_INV_SW_Produkte.Feld.Name;
+            public static string VERSION = Tabelle_INV_SW_Produkte.Feld.Version;
         }
 
         public struct TypDS
