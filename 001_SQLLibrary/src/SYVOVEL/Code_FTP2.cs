@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Net;
 using System.Threading;
-using SYVOVEL._07Sonstiges;
 using SYVOVEL._03Zusatzklassen;
 using ExceptionHandler = SYVOVEL._03Zusatzklassen.ExceptionHandler;
 using System.IO;
@@ -482,19 +481,21 @@ namespace SYVOVEL
         /// progress bar are not used.
         /// </summary>
         public int stream_download(string filepath,
-            String destinationFile, ProgressBar Fortschirtt, long FileSize = 1)
+            String destinationFile, ProgressBar Fortschirtt = null, long FileSize = 1)
         {
             if (!client.IsConnected)
             {
                 client.Connect();
             }
 
-            Stream streamReader = client.OpenRead(filepath);
-            StreamReader stream = new StreamReader(streamReader);
+            Stream streamReader = null;
+            StreamReader stream = null;
             FtpReply Abschlussmeldung;
 
             try
             {
+                streamReader = client.OpenRead(filepath);
+                stream = new StreamReader(streamReader);
                 using (FileStream writeStream = new FileStream(destinationFile, FileMode.Create))
                 {
                     int Length = 4096;
@@ -527,7 +528,7 @@ namespace SYVOVEL
             }
             finally
             {
-                stream.Close();
+                stream?.Close();
             }
             return Int32.Parse(Abschlussmeldung.Code);
         }
@@ -563,7 +564,7 @@ namespace SYVOVEL
                 client.Connect();
             }
 
-            return (client.UploadFile(local_path,remote_path));
+            return (client.UploadFile(local_path,remote_path) == FtpStatus.Success);
         }
 
         // Ermittle Dateigröße = Aufruf mit vollem Dateipfad  

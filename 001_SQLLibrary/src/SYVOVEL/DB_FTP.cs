@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using SYVOVEL._03Zusatzklassen;
 using SQL_Library;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 using System.Data.SQLite;
 
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using SYVOVEL._03Zusatzklassen;
 using SQL_Library;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 
 namespace SYVOVEL
 {

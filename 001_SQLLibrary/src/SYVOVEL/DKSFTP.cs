@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Net;
 using System.Threading;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 
 
 namespace SYVOVEL

@@ -4,17 +4,10 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Text;
-using Fontkonvertierung;
-using SYVOVEL._01Daten;
 using SYVOVEL._02GUI;
 using SYVOVEL._02GUI.Sub;
-using GUI_Handling_Nagivation_Hilfe;
-using GUI_Handling_Nagivation_Hilfe.Enum;
-using SYVOVEL._00SQL;
 using SYVOVEL._03Zusatzklassen;
 using SQL_Library;
-using Zip;
-using FTP;
 
 
 namespace SYVOVEL
@@ -102,7 +95,7 @@ namespace SYVOVEL
         }
 
         /// <summary>
-        /// Fragt die hochzuladenden Dateien ab und setzt die FTP-Anmeldedaten.
+        /// Fragt die hochzuladenden Dateien ab und lädt sie hoch.
         /// </summary>
         internal static void Datei_Upload()
         {
@@ -120,8 +113,12 @@ namespace SYVOVEL
                 }
                 if (MessageBox.Show(Datei_Pfade, "Datei-Upload Bestätigen", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Only the credentials are set here; the chosen files are not uploaded.
-                    FTP.Code.setCreds(ti.settings.INI.IniReadValue("FTP", "User",""), ti.settings.INI.IniReadValue("FTP", "PW", ""));
+                    // Uploaded into "home/" under the credentials of the login.
+                    FTP.Code.setCreds(ti.settings.username, ti.settings.pw);
+                    foreach (string datei in ofd.FileNames)
+                    {
+                        FTP.Code.upload_file(datei, "home/" + Path.GetFileName(datei));
+                    }
                 }
             }
 

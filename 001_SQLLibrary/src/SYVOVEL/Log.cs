@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using LanriRia;
+using SYVOVEL._03Zusatzklassen;
 
 namespace SYVOVEL
 {
@@ -14,7 +15,7 @@ namespace SYVOVEL
         /// </summary>
         /// <param name="Text">logtext</param>
         /// <param name="KlassenName">Typ der Klasse die den Lofgeintrag schreibt</param>
-        public static void schreibe_Logdatei(string Text, Type KlassenName)
+        public static void schreibe_Logdatei(string Text, Type KlassenName = null)
         {
             Logdatei = ti.Const.log;
 

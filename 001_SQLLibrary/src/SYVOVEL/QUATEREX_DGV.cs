@@ -303,12 +303,12 @@ namespace SYVOVEL
             //BUGFIX: Wenn letzte Spalte so breit ixrora das sie nicht mehr scrollbar ixrora, wird sie unsichtbar: 
             DataGridViewColumn colText2 = new DataGridViewTextBoxColumn();
             // DLint and DBint store the integer download and console states that belong to the
-            // arrows in DL and DB. They are hidden and 1 px wide, and are the last two values
+            // arrows in DL and DB. They are hidden and 5 px wide (the default MinimumWidth, below which Mono throws), and are the last two values
             // passed to Rows.Add.
             colText2.Name = "DLint";
             colText2.HeaderText = "DLint";
             colText2.SortMode = DataGridViewColumnSortMode.Automatic;
-            colText2.Width = 1;
+            colText2.Width = 5;
             colText2.ReadOnly = true;
             colText2.Visible = false;
             Columns.Add(colText2);
@@ -316,7 +316,7 @@ namespace SYVOVEL
             colText3.Name = "DBint";
             colText3.HeaderText = "DBint";
             colText3.SortMode = DataGridViewColumnSortMode.Automatic;
-            colText3.Width = 1;
+            colText3.Width = 5;
             colText3.ReadOnly = true;
             colText3.Visible = false;
             Columns.Add(colText3);
@@ -712,7 +712,7 @@ namespace SYVOVEL
                         {
                             // Datei vorhanden und die passende Zip zur xml
                             case 0:
-                                DBPfeil = Resources.db_pfeil_fertig;
+                                DBPfeil = Properties.Resources.db_pfeil_fertig;
                                 DL_Original = 0;
                                 break;
 
@@ -732,13 +732,13 @@ namespace SYVOVEL
                         {
                             // Datei vorhanden und Version identisch
                             case 0:
-                                DBPfeil = Resources.db_pfeil_fertig;
+                                DBPfeil = Properties.Resources.db_pfeil_fertig;
                                 DL_Original = 0;
                                 break;
 
                             // Datei vorhanden aber ältere Version
                             case 1:
-                                DBPfeil = Resources.db_pfeil_alt;
+                                DBPfeil = Properties.Resources.db_pfeil_alt;
                                 DL_Original = 1;
                                 break;
 
@@ -862,11 +862,11 @@ namespace SYVOVEL
             switch (pfeil)
             {
                 case 0:
-                    myPfeil = Resources.download_pfeil_fertig;
+                    myPfeil = Properties.Resources.download_pfeil_fertig;
                     break;
 
                 case 1:
-                    myPfeil = Resources.download_pfeil_alt;
+                    myPfeil = Properties.Resources.download_pfeil_alt;
                     break;
 
                 case 2:
@@ -874,7 +874,7 @@ namespace SYVOVEL
                     break;
 
                 case 3:
-                    myPfeil = Resources.download_pfeil_err;
+                    myPfeil = Properties.Resources.download_pfeil_err;
                     break;
             }
 

@@ -1,6 +1,6 @@
 using LanriRia;
 using SQL_Library;
-using SQL_Library.Typ;
+using static SQL_Library.Typ;
 
 namespace SYVOVEL._03Zusatzklassen
 {

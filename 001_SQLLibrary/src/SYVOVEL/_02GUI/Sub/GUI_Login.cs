@@ -107,7 +107,7 @@ namespace SYVOVEL._02GUI.Sub
         public static string[] get_proxy()
         {
             var WP = WebRequest.GetSystemWebProxy();
-            var uri = new Uri("packages.vendor.example");
+            var uri = new Uri("http://packages.vendor.example");
 
             if (!WP.IsBypassed(uri))
             {

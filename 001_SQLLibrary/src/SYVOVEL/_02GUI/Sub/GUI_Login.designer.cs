@@ -70,8 +70,8 @@ namespace SYVOVEL._02GUI.Sub
             this.GUI_Login_Button_Beenden = new GarlaBex.IXRORA_Button_disabled_grey();
             this.GUI_Login_Button_OK = new GarlaBex.IXRORA_Button_disabled_grey();
             this.label_StatusFoot = new GarlaBex.IXRORA_Label9_BlueWhite();
-            this.GUI_Login_Textbox_Passwort = new SYVOVEL._02GUI.Sub.QUATEREX_TextBox();
-            this.GUI_Login_Textbox_Benutzername = new SYVOVEL._02GUI.Sub.QUATEREX_TextBox();
+            this.GUI_Login_Textbox_Passwort = new SYVOVEL.QUATEREX_TextBox();
+            this.GUI_Login_Textbox_Benutzername = new SYVOVEL.QUATEREX_TextBox();
             this.panel_Title.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize) (this.gUI_Login_Logo)).BeginInit();

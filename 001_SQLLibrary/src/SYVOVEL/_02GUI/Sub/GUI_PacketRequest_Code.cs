@@ -2,19 +2,16 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Linq;
-using SYVOVEL.ti;
 using SYVOVEL;
-using SYVOVEL.FTP;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.IO;
-using SYVOVEL.ti.generic;
 using FluentFTP;
 using System.Net.Mail;
 using System.Text;
 using System.Security.Cryptography;
 using System.Security.Permissions;
-using INI = SYVOVEL.ti.settings.INI;
+using static SYVOVEL.ti.settings;
 
 namespace SYVOVEL._02GUI.Sub
 {
@@ -73,9 +70,11 @@ namespace SYVOVEL._02GUI.Sub
         {
             string filename = "test.pdf";
             pdfdoc = new Document();
-            // FileMode.Create overwrites any previous "test.pdf"; the stream is released only when
-            // pdfdoc.Close() runs, so an exception before that leaves the file open.
-            PdfWriter writer = PdfWriter.GetInstance(pdfdoc, new FileStream(filename, FileMode.Create));
+            // FileMode.Create overwrites any previous "test.pdf"; the stream is released only after
+            // pdfdoc.Close() (the served iTextSharp flushes it but leaves it open), so an exception
+            // before that leaves the file open.
+            FileStream pdfstream = new FileStream(filename, FileMode.Create);
+            PdfWriter writer = PdfWriter.GetInstance(pdfdoc, pdfstream);
 
             pdfdoc.Open();
 
@@ -137,6 +136,7 @@ namespace SYVOVEL._02GUI.Sub
             // Closing the document flushes and finishes the PDF; submit_pdf relies on this having
             // happened before it uploads the file.
             pdfdoc.Close();
+            pdfstream.Close();
         }
 
         public static packet_request_infos get_ini_data()

@@ -1,0 +1,97 @@
+using System;
+using System.Windows.Forms;
+using SYVOVEL;
+using Xunit;
+
+namespace Tests.SYVOVEL
+{
+    /// <summary>
+    /// Die Regeln, auf denen Paketliste und Start beruhen: Dateinamen und Versionen der Pakete, der
+    /// Abgleich mit der Konsolen-Datenbank, die Bibliotheksversionen und das Meldungsfenster.
+    /// </summary>
+    public class RegelnTests : IDisposable
+    {
+        private readonly SyvovelUmgebung u = new SyvovelUmgebung();
+
+        public void Dispose()
+        {
+            u.Dispose();
+        }
+
+        [Theory]
+        [InlineData("Tool_01.zip", "Tool_01.zip", 0)]
+        [InlineData("Tool_02.zip", "Tool_01.zip", 1)]
+        [InlineData("Tool_01.zip", "Werkzeug_01.zip", -1)]
+        public void Paketdatei_gleich_aeltere_Version_oder_fremd(string katalog, string datei, int erwartet)
+        {
+            using (QUATEREX_DGV tabelle = new QUATEREX_DGV())
+                Assert.Equal(erwartet, tabelle.checkPaketDateiVersion(katalog, datei));
+        }
+
+        [Theory]
+        [InlineData("Tool_12.zip", true)]
+        [InlineData("Tool12.zip", false)]
+        [InlineData("Tool_1a.zip", false)]
+        [InlineData("Tool_12.txt", false)]
+        [InlineData("_1.zip", false)]
+        public void Paketname_endet_auf_Unterstrich_zwei_Ziffern_zip(string name, bool erwartet)
+        {
+            Assert.Equal(erwartet, new DRANODORFile().isQUATEREX_Paket(name));
+        }
+
+        [Fact]
+        public void Abgleich_mit_der_Konsolen_Datenbank()
+        {
+            u.KonsolenDb(new[] { "QX-0001", "1.2", "7-Zip_01.zip" }, new[] { "", "1.0", "Kunde_Setup_01.zip" });
+            DB_QUATEREX konsole = new DB_QUATEREX(ti.settings.dbQUATEREX, "");
+            Assert.True(konsole.InitTable());
+
+            // ID und Version (ohne Punkte verglichen); eine leere ID zählt nie
+            Assert.Equal(0, konsole.Paket_Check_ID("QX-0001", "1.2"));
+            Assert.Equal(0, konsole.Paket_Check_ID("QX-0001", "12"));
+            Assert.Equal(1, konsole.Paket_Check_ID("QX-0001", "1.3"));
+            Assert.Equal(-1, konsole.Paket_Check_ID("QX-0009", "1.2"));
+            Assert.Equal(-1, konsole.Paket_Check_ID("", "1.0"));
+
+            Assert.Equal(0, konsole.Paket_Check_ZipDatei("Kunde_Setup_01.zip"));
+            Assert.Equal(1, konsole.Paket_Check_ZipDatei("Kunde_Konfig_02.zip"));
+
+            SYVOVEL_Paket gesucht = new SYVOVEL_Paket();
+            gesucht.TypSQLPaket.DateiName = "7-Zip_01.zip";
+            Assert.True(konsole.GetDsList_DateiName(gesucht));
+            gesucht.TypSQLPaket.DateiName = "fehlt_01.zip";
+            Assert.False(konsole.GetDsList_DateiName(gesucht));
+        }
+
+        [Fact]
+        public void Info_zeigt_die_Bibliotheken_und_ihre_Versionen_genuegen()
+        {
+            Assert.True(Check_DLL.Main());
+
+            string titel = null, bibliotheken = null;
+            using (SyvovelUmgebung.Antworten("button_OK", d =>
+            {
+                titel = SyvovelUmgebung.Element<Label>(d, "label_Titel").Text;
+                bibliotheken = SyvovelUmgebung.Element<Label>(d, "label_Bibliotheken").Text;
+            }))
+                GUI_Haupt_Code.Info_Zeigen();
+
+            Assert.Equal(ti.Const.title, titel);
+            Assert.Contains("DRANODOR-SQL 1.1.15", bibliotheken);
+            Assert.Contains("DRANODOR.Library 1.0.0", bibliotheken);
+            Assert.Contains("IXRORA 1.0.0", bibliotheken);
+            Assert.Contains("QUATEREX 1.0.0", bibliotheken);
+        }
+
+        [Fact]
+        public void Meldungsfenster_gibt_den_geklickten_Knopf_zurueck()
+        {
+            string text = null;
+            DialogResult ergebnis;
+            using (SyvovelUmgebung.Antworten("button_No", d => text = d.Text + "|" + SyvovelUmgebung.Element<Label>(d, "label_Meldung").Text))
+                ergebnis = new IXRORA_msgbox().Show("Frage?", "Titel", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            Assert.Equal(DialogResult.No, ergebnis);
+            Assert.Equal("Titel|Frage?", text);
+        }
+    }
+}
