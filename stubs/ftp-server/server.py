@@ -104,9 +104,10 @@ def main():
     handler = FTPHandler
     handler.authorizer = authorizer
     handler.banner = "QUATEREX FTP stand-in"
-    # Downloads mit 128 KB/s wie über eine Leitung: der Fortschritt bleibt sichtbar und ein Abbruch greift
+    # Downloads gedrosselt (pyftpdlib sendet je 2 s zwei Limits am Stück): ein Paket braucht etwa 4 s, der
+    # Fortschritt bleibt sichtbar und ein Abbruch greift, bevor alles gesendet ist
     handler.dtp_handler = ThrottledDTPHandler
-    handler.dtp_handler.write_limit = 128 * 1024
+    handler.dtp_handler.write_limit = 48 * 1024
     FTPServer((args.host, args.port), handler).serve_forever()
 
 

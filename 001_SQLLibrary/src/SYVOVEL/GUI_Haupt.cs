@@ -40,7 +40,7 @@ namespace SYVOVEL
             tabelle.DB_Item_Loaded += Tabelle_DB_Item_Loaded;
             tabelle.DB_Event += Tabelle_DB_Event;
             FTP.Code.PaketEvent += FTP_PaketEvent;
-            FormClosed += (sender, e) => FTP.Code.PaketEvent -= FTP_PaketEvent;
+            Disposed += (sender, e) => FTP.Code.PaketEvent -= FTP_PaketEvent;
 
             comboBox_Kategorie1.SelectedIndex = 0;
             comboBox_Kategorie2.SelectedIndex = 0;
@@ -249,11 +249,11 @@ namespace SYVOVEL
                     tabelle.updateDateiPfeil(zip, 0);
                     DownloadListe_Pfeil(zip, "DL", 0);
                     tabelle.Set_Paket_DL(true, paket._Paket.IDX.ToString());
-                    // heruntergeladene Pakete sind nicht mehr wählbar (DataGridView_Fill)
+                    // heruntergeladene Pakete sind nicht mehr wählbar (DLint 0 wie in DataGridView_Fill)
                     foreach (DataGridViewRow zeile in tabelle.Rows)
                     {
                         if (zeile.Cells["Zipdatei"].Value.ToString() == zip)
-                            ((DataGridViewCheckBoxCell)zeile.Cells["chkbox"]).FlatStyle = FlatStyle.Flat;
+                            zeile.Cells["DLint"].Value = 0;
                     }
                     ti.StatusFoot_SetText("Download fertig, Import in die Konsole: " + zip);
                     Paket_Importieren(zip);
@@ -278,6 +278,7 @@ namespace SYVOVEL
                         zeile.Cells["chkbox"].Value = false;
                         zeile.DefaultCellStyle.BackColor = Color.Empty;
                     }
+                    tabelle.Invalidate();
                     button_Download.Enabled = true;
                     button_Abbrechen.Enabled = false;
                     ti.StatusFoot_SetText(FTP.Code.cancel_all_dls ? "Downloads abgebrochen" : "Alle Downloads beendet");
