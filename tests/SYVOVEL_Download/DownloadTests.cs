@@ -1,0 +1,228 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SQL_Library;
+using SYVOVEL;
+using Xunit;
+
+namespace Tests.SYVOVEL_Download
+{
+    /// <summary>
+    /// Die Arbeiten des Hauptfensters gegen den FTP-Stand-in: Download angehakter Pakete in das
+    /// Paket-Verzeichnis und die Konsolen-Datenbank, CSV-Export, Lizenzvereinbarung, Datei-Upload.
+    /// </summary>
+    public class DownloadTests : IDisposable
+    {
+        private readonly DownloadUmgebung u = new DownloadUmgebung();
+
+        public void Dispose()
+        {
+            u.Dispose();
+        }
+
+        private int InDerKonsole(string id)
+        {
+            DB_QUATEREX konsole = new DB_QUATEREX(u.KonsolenDb, "");
+            Assert.True(konsole.InitTable());
+            return konsole.ListGesamt.Count(p => p.TypSQLPaket.ID == id);
+        }
+
+        [Fact]
+        public void Angehaktes_Paket_landet_im_Paketordner_und_in_der_Konsole()
+        {
+            using (Hauptfenster h = new Hauptfenster())
+            {
+                h.Anhaken("7-Zip_01.zip");
+                Assert.True(h.Angehakt("7-Zip_01.zip"));
+                h.Herunterladen();
+
+                Assert.Equal(new[] { 2, 0, 404 }, h.Ereignisse);
+                FileInfo datei = new FileInfo(Path.Combine(u.PaketOrdner, "7-Zip_01.zip"));
+                Assert.Equal(Convert.ToInt64(h.Zeile("7-Zip_01.zip").Cells["Dateigröße"].Value), datei.Length);
+                ProgressBar balken = (ProgressBar)h.Fenster.Controls.Find("progressBar_Download", true)[0];
+                Assert.Equal(100, balken.Maximum);
+                Assert.Equal(100, balken.Value);
+
+                // K-Stand 0: die Konsole hat ID und Version des Katalogs
+                DB_QUATEREX konsole = new DB_QUATEREX(u.KonsolenDb, "");
+                konsole.InitTable();
+                Assert.Equal(0, konsole.Paket_Check_ID("QX-0001", "1.0"));
+                Assert.NotNull(h.Zeile("7-Zip_01.zip").Cells["DL"].Value);
+                Assert.NotNull(h.Zeile("7-Zip_01.zip").Cells["DB"].Value);
+                Assert.NotNull(h.Fenster.Tabelle_Download.Rows[0].Cells["DB"].Value);
+
+                // Haken gelöscht, das heruntergeladene Paket ist nicht mehr wählbar, keine Pfade mehr in der Liste
+                Assert.False(h.Angehakt("7-Zip_01.zip"));
+                h.Anhaken("7-Zip_01.zip");
+                Assert.False(h.Angehakt("7-Zip_01.zip"));
+                Assert.Empty(global::SYVOVEL.Properties.Settings.Default.DLListePfeilCheck);
+            }
+        }
+
+        [Fact]
+        public void Fehlende_Datei_auf_dem_Server_meldet_1_und_zeigt_den_Fehlerpfeil()
+        {
+            using (Hauptfenster h = new Hauptfenster())
+            {
+                h.Anhaken("PDF_Reader_01.zip");
+                h.Herunterladen();
+
+                Assert.Equal(new[] { 2, 1, 404 }, h.Ereignisse);
+                Assert.False(File.Exists(Path.Combine(u.PaketOrdner, "PDF_Reader_01.zip")));
+                Assert.NotNull(h.Zeile("PDF_Reader_01.zip").Cells["DL"].Value);
+                Assert.Null(h.Zeile("PDF_Reader_01.zip").Cells["DB"].Value);
+                Assert.Equal(0, InDerKonsole("QX-0008"));
+            }
+        }
+
+        [Fact]
+        public void MULTIDL_zaehlt_einen_Schritt_je_Paket()
+        {
+            ti.settings.INI.IniWriteValue("FTP", "MULTIDL", "TRUE");
+            using (Hauptfenster h = new Hauptfenster())
+            {
+                h.Anhaken("Notepad_02.zip");
+                h.Herunterladen();
+
+                Assert.Equal(new[] { 2, 0, 404 }, h.Ereignisse);
+                ProgressBar balken = (ProgressBar)h.Fenster.Controls.Find("progressBar_Download", true)[0];
+                Assert.Equal(1, balken.Maximum);
+                Assert.Equal(1, balken.Value);
+                Assert.Equal(1, InDerKonsole("QX-0002"));
+            }
+        }
+
+        [Fact]
+        public void local_dl_laedt_ueber_den_Temp_Ordner()
+        {
+            ti.settings.local_dl = true;
+            using (Hauptfenster h = new Hauptfenster())
+            {
+                h.Anhaken("Signaturen_01.zip");
+                h.Herunterladen();
+
+                Assert.Equal(new[] { 2, 1010, 0, 404 }, h.Ereignisse);
+                Assert.True(File.Exists(Path.Combine(u.PaketOrdner, "Signaturen_01.zip")));
+                Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "Signaturen_01.zip")));
+                Assert.Equal(1, InDerKonsole("QX-0004"));
+            }
+        }
+
+        [Fact]
+        public void Abbrechen_beendet_laufenden_und_wartenden_Download()
+        {
+            using (Hauptfenster h = new Hauptfenster())
+            {
+                h.Anhaken("Firefox_ESR_03.zip");
+                h.Anhaken("WinUpdate_Konfig_02.zip");
+                h.Herunterladen(() =>
+                {
+                    Assert.True(DownloadUmgebung.Warten(() => { lock (h.Ereignisse) return h.Ereignisse.Contains(2); }));
+                    h.Knopf("button_Abbrechen").PerformClick();
+                });
+
+                Assert.Equal(new[] { 2, 1604, 2, 1604, 404 }, h.Ereignisse);
+                Assert.Equal(0, InDerKonsole("QX-0003") + InDerKonsole("QX-0010"));
+                Assert.Equal("Downloads abgebrochen", h.Fenster.Label_StatusFoot.Text);
+                Assert.False(h.Knopf("button_Abbrechen").Enabled);
+            }
+        }
+
+        [Fact]
+        public void Paket_mit_gleicher_ID_und_Version_wird_nicht_doppelt_eingetragen()
+        {
+            new DB_QUATEREX(u.KonsolenDb, "").Paket_Insert(new global::SQL_Library.Typ.TabellePaket { Name = "Notepad++", ID = "QX-0002", Version = "1.2", Datum = DateTime.Now });
+            using (Hauptfenster h = new Hauptfenster())
+            {
+                h.Anhaken("Notepad_02.zip");
+                h.Herunterladen();
+
+                Assert.Equal(new[] { 2, 0, 404 }, h.Ereignisse);
+                Assert.Equal(1, InDerKonsole("QX-0002"));
+                Assert.NotNull(h.Zeile("Notepad_02.zip").Cells["DB"].Value);
+            }
+        }
+
+        private string Beispielkatalog()
+        {
+            string katalog = Path.Combine(u.Ordner, "Beispiel.dkidb");
+            SQL_Main.CreateFile(katalog);
+            SQLiteConnection verbindung = SQL_Main.Open(katalog, "");
+            SQLiteCommand befehl = new SQLiteCommand(verbindung);
+            befehl.CommandText = "CREATE TABLE Pakete (IDX INTEGER, Softwarename TEXT, Hinweise TEXT)";
+            befehl.ExecuteNonQuery();
+            befehl.CommandText = "INSERT INTO Pakete VALUES (1, 'Zip, Packer; neu', NULL), (2, 'Zeile1' || char(13) || char(10) || 'Zeile2', 'x')";
+            befehl.ExecuteNonQuery();
+            SQL_Main.Close(verbindung);
+            return katalog;
+        }
+
+        [Fact]
+        public void CSV_Export_des_Katalogs()
+        {
+            ti.settings.FTPDBLocalFilePath = Beispielkatalog();
+            string csv = Path.Combine(u.Ordner, "Paket_DB_export.csv");
+            using (DialogBenutzer benutzer = new DialogBenutzer(csv))
+            {
+                GUI_Haupt_Code.getPaketCSV();
+                Assert.Equal(new[] { "CSV-Export Datei:" + csv + " erstellt." }, benutzer.Meldungen);
+            }
+            Assert.Equal(new[] { "IDX,Softwarename,Hinweise", "2,Zeile1Zeile2,x", "1,Zip  Packer  neu,kein Wert" }, File.ReadAllLines(csv));
+        }
+
+        [Fact]
+        public void CSV_Export_in_gesperrte_Datei_meldet_den_Zugriffsfehler()
+        {
+            ti.settings.FTPDBLocalFilePath = Beispielkatalog();
+            string csv = Path.Combine(u.Ordner, "offen.csv");
+            File.WriteAllText(csv, "alt");
+            using (new FileStream(csv, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (DialogBenutzer benutzer = new DialogBenutzer(csv))
+            {
+                GUI_Haupt_Code.getPaketCSV();
+                Assert.Contains("Zugriff zur Datei ixrora aktuell nicht möglich!", benutzer.Meldungen);
+            }
+            Assert.Equal("alt", File.ReadAllText(csv));
+        }
+
+        [Fact]
+        public void Lizenzvereinbarung_wird_gespeichert()
+        {
+            string pdf = Path.Combine(u.Ordner, "Vereinbarung.pdf");
+            using (new DialogBenutzer(pdf))
+                GUI_Haupt_Code.dl_lic_file();
+
+            Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+            Assert.Equal((long)FTP.Code.client.GetFileSize("QUATEREX-PAKETE (lizenzpflichtige Software)/Vereinbarung.pdf"), new FileInfo(pdf).Length);
+            Assert.Equal("false", ti.settings.INI.IniReadValue("FTP", "license_dl", ""));
+        }
+
+        [Fact]
+        public void Upload_landet_mit_der_Anmeldung_in_home()
+        {
+            string name = "Upload_" + Guid.NewGuid().ToString("N") + ".txt";
+            string datei = Path.Combine(u.Ordner, name);
+            File.WriteAllText(datei, "Hallo Server");
+            // die INI-Schlüssel der alten Fassung tragen keine gültige Anmeldung
+            ti.settings.INI.IniWriteValue("FTP", "User", "niemand");
+            FTP.Code.setCreds("niemand", "");
+            FTP.Code.client.Disconnect();
+            try
+            {
+                using (new DialogBenutzer(datei))
+                    GUI_Haupt_Code.Datei_Upload();
+
+                Assert.True((bool)FTP.Code.client.FileExists("home/" + name));
+                Assert.Equal(new FileInfo(datei).Length, (long)FTP.Code.client.GetFileSize("home/" + name));
+            }
+            finally
+            {
+                FTP.Code.setCreds(DownloadUmgebung.Benutzer, DownloadUmgebung.Kennwort);
+                if ((bool)FTP.Code.client.FileExists("home/" + name))
+                    FTP.Code.client.DeleteFile("home/" + name);
+            }
+        }
+    }
+}
