@@ -86,7 +86,7 @@ namespace Tests.SYVOVEL
             Assert.Equal(226, new global::SYVOVEL._02GUI.Sub.GUI_Login_Code().PaketeDB_laden());
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             FTP.Code.client.Disconnect();
             foreach (var f in gesichert)

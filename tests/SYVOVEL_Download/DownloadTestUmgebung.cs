@@ -1,43 +1,24 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LanriRia;
-using SQL_Library;
 using SYVOVEL;
+using Tests.SYVOVEL;
 using Xunit;
 
 namespace Tests.SYVOVEL_Download
 {
     /// <summary>
-    /// Umgebung der Tests gegen den FTP-Stand-in (stubs/ftp-server, von tests/run gestartet): eigene
-    /// QUATEREX.ini, Paket-Verzeichnis, leere Konsolen-Datenbank und der Katalog vom Server, wie nach
-    /// der Anmeldung. Dispose stellt die statischen Einstellungen wieder her.
+    /// Die Umgebung nach der Anmeldung (SyvovelUmgebung: eigene QUATEREX.ini, Paket-Verzeichnis, leere
+    /// Konsolen-Datenbank, Katalog vom Server), dazu die Lizenz und die Anmeldedaten, mit denen der Upload
+    /// arbeitet. Dispose räumt auch das QUATEREX-Temp-Verzeichnis und QUATEREX-FTP.logon auf.
     /// </summary>
-    public class DownloadUmgebung : IDisposable
+    public class DownloadUmgebung : SyvovelUmgebung
     {
-        internal const string Frei = "QUATEREX-PAKETE (kostenfrei für DRIVE und PCW)";
-        internal const string Benutzer = "kunde";
-        internal const string Kennwort = "quaterex";
-
-        public readonly string Ordner;
-        public readonly string PaketOrdner;
-        public readonly string KonsolenDb;
-
-        private readonly DRANODORIniFile altIni = ti.settings.INI;
-        private readonly string altLog = ti.Const.log;
-        private readonly string altDlPath = ti.settings.dlPath;
-        private readonly string altDb = ti.settings.dbQUATEREX;
-        private readonly string altDbKennwort = ti.settings.dbQUATEREX_Kennwort;
-        private readonly string altKatalog = ti.settings.FTPDBLocalFilePath;
-        private readonly string altUser = ti.settings.username;
-        private readonly string altPw = ti.settings.pw;
-        private readonly bool altLocalDl = ti.settings.local_dl;
-        private readonly bool altLizenz = ti.settings.LizenzOK;
         private readonly string tmpQuaterex = DRANODOR_File.userTmp_getVerzeichnis("QUATEREX");
         private readonly bool tmpQuaterexDa;
         // DB_schließen setzt die Datei QUATEREX-FTP.logon neben dem Einstiegsprogramm (hier dem Testläufer)
@@ -49,80 +30,33 @@ namespace Tests.SYVOVEL_Download
             tmpQuaterexDa = Directory.Exists(tmpQuaterex);
             logonDa = File.Exists(logon);
             Directory.CreateDirectory(tmpQuaterex);
-
-            Ordner = Path.Combine(Path.GetTempPath(), "SYVOVEL_Download_" + Guid.NewGuid().ToString("N"));
-            PaketOrdner = Path.Combine(Ordner, "Pakete");
-            Directory.CreateDirectory(PaketOrdner);
-            ti.Const.log = Path.Combine(Ordner, "QUATEREX-FTP.log");
-            ti.settings.INI = new DRANODORIniFile(Path.Combine(Ordner, "QUATEREX.ini"));
-            ti.settings.dlPath = PaketOrdner;
             ti.settings.local_dl = false;
             ti.settings.LizenzOK = true;
             ti.settings.username = Benutzer;
             ti.settings.pw = Kennwort;
-
-            KonsolenDb = Path.Combine(Ordner, "QUATEREX.db");
-            SQL_Main.CreateFile(KonsolenDb);
-            SQLiteConnection verbindung = SQL_Main.Open(KonsolenDb, "");
-            Tabelle_Paket_QUATEREX.Create(new SQLiteCommand(verbindung), false);
-            SQL_Main.Close(verbindung);
-            ti.settings.dbQUATEREX = KonsolenDb;
-            ti.settings.dbQUATEREX_Kennwort = "";
-
-            FTP.Code.setCreds(Benutzer, Kennwort);
-            FTP.Code.setServerAdress("127.0.0.1", 21);
             FTP.Code.cancel_all_dls = false;
-            ti.settings.FTPDBLocalFilePath = Path.Combine(Ordner, "QUATEREX_Export.dkidb");
-            int katalog = 0;
             try
             {
-                katalog = FTP.Code.stream_download(Frei + "/Pakete Daten/QUATEREX_Export.dkidb", ti.settings.FTPDBLocalFilePath);
+                KonsolenDb();
+                KatalogLaden();
             }
-            finally
+            catch
             {
                 // ohne Katalog wird der Test nicht gebaut: aufräumen, da xunit Dispose dann nicht ruft
-                if (katalog != 226)
-                    Dispose();
+                Dispose();
+                throw;
             }
-            Assert.Equal(226, katalog);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             FTP.Code.cancel_all_dls = false;
-            FTP.Code.client.Disconnect();
             global::SYVOVEL.Properties.Settings.Default.DLListePfeilCheck.Clear();
-            ti.settings.INI = altIni;
-            ti.Const.log = altLog;
-            ti.settings.dlPath = altDlPath;
-            ti.settings.dbQUATEREX = altDb;
-            ti.settings.dbQUATEREX_Kennwort = altDbKennwort;
-            ti.settings.FTPDBLocalFilePath = altKatalog;
-            ti.settings.username = altUser;
-            ti.settings.pw = altPw;
-            ti.settings.local_dl = altLocalDl;
-            ti.settings.LizenzOK = altLizenz;
             if (!logonDa)
                 File.Delete(logon);
             if (!tmpQuaterexDa)
                 Directory.Delete(tmpQuaterex, true);
-            Directory.Delete(Ordner, true);
-        }
-
-        /// <summary>
-        /// Lässt die Nachrichtenschleife laufen, bis die Bedingung gilt (false nach Ablauf der Zeit).
-        /// </summary>
-        internal static bool Warten(Func<bool> bis, int ms = 30000)
-        {
-            DateTime ende = DateTime.Now.AddMilliseconds(ms);
-            while (!bis())
-            {
-                if (DateTime.Now > ende)
-                    return false;
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return true;
+            base.Dispose();
         }
 
         internal static IEnumerable<Control> Alle(Control c)

@@ -24,7 +24,7 @@ namespace Tests.SYVOVEL_Download
 
         private int InDerKonsole(string id)
         {
-            DB_QUATEREX konsole = new DB_QUATEREX(u.KonsolenDb, "");
+            DB_QUATEREX konsole = new DB_QUATEREX(ti.settings.dbQUATEREX, "");
             Assert.True(konsole.InitTable());
             return konsole.ListGesamt.Count(p => p.TypSQLPaket.ID == id);
         }
@@ -39,14 +39,14 @@ namespace Tests.SYVOVEL_Download
                 h.Herunterladen();
 
                 Assert.Equal(new[] { 2, 0, 404 }, h.Ereignisse);
-                FileInfo datei = new FileInfo(Path.Combine(u.PaketOrdner, "7-Zip_01.zip"));
+                FileInfo datei = new FileInfo(Path.Combine(u.Pfad("Pakete"), "7-Zip_01.zip"));
                 Assert.Equal(Convert.ToInt64(h.Zeile("7-Zip_01.zip").Cells["Dateigröße"].Value), datei.Length);
                 ProgressBar balken = (ProgressBar)h.Fenster.Controls.Find("progressBar_Download", true)[0];
                 Assert.Equal(100, balken.Maximum);
                 Assert.Equal(100, balken.Value);
 
                 // K-Stand 0: die Konsole hat ID und Version des Katalogs
-                DB_QUATEREX konsole = new DB_QUATEREX(u.KonsolenDb, "");
+                DB_QUATEREX konsole = new DB_QUATEREX(ti.settings.dbQUATEREX, "");
                 konsole.InitTable();
                 Assert.Equal(0, konsole.Paket_Check_ID("QX-0001", "1.0"));
                 Assert.NotNull(h.Zeile("7-Zip_01.zip").Cells["DL"].Value);
@@ -70,7 +70,7 @@ namespace Tests.SYVOVEL_Download
                 h.Herunterladen();
 
                 Assert.Equal(new[] { 2, 1, 404 }, h.Ereignisse);
-                Assert.False(File.Exists(Path.Combine(u.PaketOrdner, "PDF_Reader_01.zip")));
+                Assert.False(File.Exists(Path.Combine(u.Pfad("Pakete"), "PDF_Reader_01.zip")));
                 Assert.NotNull(h.Zeile("PDF_Reader_01.zip").Cells["DL"].Value);
                 Assert.Null(h.Zeile("PDF_Reader_01.zip").Cells["DB"].Value);
                 Assert.Equal(0, InDerKonsole("QX-0008"));
@@ -104,7 +104,7 @@ namespace Tests.SYVOVEL_Download
                 h.Herunterladen();
 
                 Assert.Equal(new[] { 2, 1010, 0, 404 }, h.Ereignisse);
-                Assert.True(File.Exists(Path.Combine(u.PaketOrdner, "Signaturen_01.zip")));
+                Assert.True(File.Exists(Path.Combine(u.Pfad("Pakete"), "Signaturen_01.zip")));
                 Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "Signaturen_01.zip")));
                 Assert.Equal(1, InDerKonsole("QX-0004"));
             }
@@ -133,7 +133,7 @@ namespace Tests.SYVOVEL_Download
         [Fact]
         public void Paket_mit_gleicher_ID_und_Version_wird_nicht_doppelt_eingetragen()
         {
-            new DB_QUATEREX(u.KonsolenDb, "").Paket_Insert(new global::SQL_Library.Typ.TabellePaket { Name = "Notepad++", ID = "QX-0002", Version = "1.2", Datum = DateTime.Now });
+            new DB_QUATEREX(ti.settings.dbQUATEREX, "").Paket_Insert(new global::SQL_Library.Typ.TabellePaket { Name = "Notepad++", ID = "QX-0002", Version = "1.2", Datum = DateTime.Now });
             using (Hauptfenster h = new Hauptfenster())
             {
                 h.Anhaken("Notepad_02.zip");
