@@ -49,10 +49,6 @@ namespace SYVOVEL
                 // Von rechts nach links: der letzte Knopf der Windows-Reihenfolge steht rechts
                 switch (buttons)
                 {
-                    case MessageBoxButtons.OKCancel:
-                        Knopf(knoepfe, "Abbrechen", DialogResult.Cancel);
-                        Knopf(knoepfe, "OK", DialogResult.OK);
-                        break;
                     case MessageBoxButtons.YesNo:
                         Knopf(knoepfe, "Nein", DialogResult.No);
                         Knopf(knoepfe, "Ja", DialogResult.Yes);
@@ -61,15 +57,6 @@ namespace SYVOVEL
                         Knopf(knoepfe, "Abbrechen", DialogResult.Cancel);
                         Knopf(knoepfe, "Nein", DialogResult.No);
                         Knopf(knoepfe, "Ja", DialogResult.Yes);
-                        break;
-                    case MessageBoxButtons.RetryCancel:
-                        Knopf(knoepfe, "Abbrechen", DialogResult.Cancel);
-                        Knopf(knoepfe, "Wiederholen", DialogResult.Retry);
-                        break;
-                    case MessageBoxButtons.AbortRetryIgnore:
-                        Knopf(knoepfe, "Ignorieren", DialogResult.Ignore);
-                        Knopf(knoepfe, "Wiederholen", DialogResult.Retry);
-                        Knopf(knoepfe, "Abbrechen", DialogResult.Abort);
                         break;
                     default:
                         Knopf(knoepfe, "OK", DialogResult.OK);
@@ -104,7 +91,6 @@ namespace SYVOVEL
             switch (icon)
             {
                 case MessageBoxIcon.Error: return SystemIcons.Error;
-                case MessageBoxIcon.Warning: return SystemIcons.Warning;
                 case MessageBoxIcon.Question: return SystemIcons.Question;
                 case MessageBoxIcon.Information: return SystemIcons.Information;
                 default: return null;
