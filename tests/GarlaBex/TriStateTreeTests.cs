@@ -40,5 +40,20 @@ namespace Tests.GarlaBex
                 Assert.Equal(TriStateCheckBoxesTreeView.Unchecked, wurzel.StateImageIndex);
             }
         }
+
+        [Fact]
+        public void Vor_dem_Zeichnen_angehaktes_Kind_zaehlt_beim_Elternknoten()
+        {
+            using (var tree = new IXRORA_TriStateCheckBoxesTreeView())
+            {
+                TreeNode treiber = tree.Nodes.Add("Treiber");
+                treiber.Nodes.Add(new TreeNode("Intel") { Checked = true });
+                TreeNode nvidia = treiber.Nodes.Add("NVIDIA");
+
+                nvidia.Checked = true;
+                Assert.Equal(TriStateCheckBoxesTreeView.Checked, treiber.StateImageIndex);
+                Assert.True(treiber.Checked);
+            }
+        }
     }
 }

@@ -161,6 +161,9 @@ namespace Tests.SYVOVEL
             u.KatalogLaden();
             Oeffnen();
             fenster.Bounds = new Rectangle(40, 30, 900, 600);
+            // maximiert (eigener Rahmen) gilt die Lage davor
+            fenster.button_Max.PerformClick();
+            Assert.Equal(Screen.FromControl(fenster).WorkingArea, fenster.Bounds);
             fenster.Close();
             // Main speichert nach dem Ende des Fensters
             fenster.neueFensterPositionSpeichern();

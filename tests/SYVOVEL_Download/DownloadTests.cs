@@ -128,6 +128,10 @@ namespace Tests.SYVOVEL_Download
                 Assert.Equal("Downloads abgebrochen", h.Fenster.Label_StatusFoot.Text);
                 Assert.False(h.Knopf("button_Abbrechen").Enabled);
             }
+            // Neu anmelden: der Katalog wird wieder ganz geladen
+            u.KatalogLaden();
+            using (Hauptfenster h = new Hauptfenster())
+                Assert.Equal(10, h.Fenster.Tabelle.Rows.Count);
         }
 
         [Fact]

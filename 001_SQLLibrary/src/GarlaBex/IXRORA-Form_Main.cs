@@ -109,6 +109,12 @@ namespace GarlaBex
                 groesseAendern = false;
         }
 
+        /// <summary>Lage und Größe des nicht maximierten Fensters, auch während es maximiert ist.</summary>
+        public Rectangle NormalBounds
+        {
+            get { return maximiert ? normalBounds : this.Bounds; }
+        }
+
         /// <summary>
         /// Ohne Fensterrahmen maximiert das Fenster selbst: es füllt den Arbeitsbereich seines
         /// Bildschirms (die Taskleiste bleibt frei) und kehrt beim zweiten Klick an seine alte Lage zurück.

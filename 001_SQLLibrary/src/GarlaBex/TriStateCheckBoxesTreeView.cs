@@ -92,7 +92,8 @@ namespace GarlaBex
             bool gemischt = false;
             foreach (TreeNode kind in eltern.Nodes)
             {
-                if (kind.StateImageIndex == Checked) angehakt++;
+                // ein noch nie gezeichneter Knoten hat kein Kästchen: dann zählt sein Checked
+                if (kind.StateImageIndex == Checked || kind.StateImageIndex < 0 && kind.Checked) angehakt++;
                 if (kind.StateImageIndex == Mixed) gemischt = true;
             }
             int zustand = gemischt || (angehakt > 0 && angehakt < eltern.Nodes.Count) ? Mixed

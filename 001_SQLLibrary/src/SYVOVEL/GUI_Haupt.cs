@@ -63,7 +63,7 @@ namespace SYVOVEL
         /// </summary>
         public void neueFensterPositionSpeichern()
         {
-            Rectangle position = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            Rectangle position = WindowState == FormWindowState.Normal ? NormalBounds : RestoreBounds;
             ti.settings.INI.IniWriteValue("FTP", "Win_Pos_X", position.X.ToString());
             ti.settings.INI.IniWriteValue("FTP", "Win_Pos_Y", position.Y.ToString());
             ti.settings.INI.IniWriteValue("FTP", "Win_Breite", position.Width.ToString());
@@ -282,6 +282,8 @@ namespace SYVOVEL
                     button_Download.Enabled = true;
                     button_Abbrechen.Enabled = false;
                     ti.StatusFoot_SetText(FTP.Code.cancel_all_dls ? "Downloads abgebrochen" : "Alle Downloads beendet");
+                    // sonst bricht auch der nächste Katalog-Download der Anmeldung ab
+                    FTP.Code.cancel_all_dls = false;
                     break;
             }
         }
