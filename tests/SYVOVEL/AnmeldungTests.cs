@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using LanriRia;
@@ -62,7 +64,10 @@ namespace Tests.SYVOVEL
         public void Beispielnutzer_meldet_sich_an_laedt_den_Katalog_Lizenzanmeldung_abgelehnt()
         {
             ti.settings.LizenzOK = true;
+            // Datenverbindung aus den Einstellungen: der Katalog kommt aktiv
+            ti.settings.FTP_CON_TYP = FluentFTP.FtpDataConnectionType.AutoActive;
             GUI_Login fenster = Anmelden(SyvovelUmgebung.Kennwort);
+            Assert.Equal(FluentFTP.FtpDataConnectionType.AutoActive, FTP.Code.get_DataConnection_type());
 
             Assert.True(fenster.Login_OK && fenster.FileDL && fenster.DBokay);
             Assert.True(fenster.IsDisposed);
@@ -98,6 +103,15 @@ namespace Tests.SYVOVEL
         [Fact]
         public void Zugangspruefungen_und_fehlende_Dateien()
         {
+            // der Port aus den Einstellungen: wo kein Server lauscht, keine Anmeldung
+            TcpListener frei = new TcpListener(IPAddress.Loopback, 0);
+            frei.Start();
+            ti.settings.FTP_Port = ((IPEndPoint)frei.LocalEndpoint).Port.ToString();
+            frei.Stop();
+            GUI_Login_Code.set_login_settings(SyvovelUmgebung.Benutzer, SyvovelUmgebung.Kennwort);
+            Assert.False(GUI_Login_Code.check_credentials());
+
+            ti.settings.FTP_Port = "21";
             GUI_Login_Code.set_login_settings(SyvovelUmgebung.Benutzer, SyvovelUmgebung.Kennwort);
             Assert.True(GUI_Login_Code.connect());
             Assert.True(GUI_Login_Code.check_credentials());

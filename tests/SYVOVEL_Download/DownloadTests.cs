@@ -78,19 +78,24 @@ namespace Tests.SYVOVEL_Download
         }
 
         [Fact]
-        public void MULTIDL_zaehlt_einen_Schritt_je_Paket()
+        public void MULTIDL_laedt_gleichzeitig_je_Paket_ein_Schritt()
         {
             ti.settings.INI.IniWriteValue("FTP", "MULTIDL", "TRUE");
             using (Hauptfenster h = new Hauptfenster())
             {
-                h.Anhaken("Notepad_02.zip");
+                h.Anhaken("Signaturen_01.zip");
+                h.Anhaken("WinUpdate_Konfig_02.zip");
                 h.Herunterladen();
 
-                Assert.Equal(new[] { 2, 0, 404 }, h.Ereignisse);
+                Assert.Equal(new[] { 2, 2, 0, 0, 404 }, h.Ereignisse);
                 ProgressBar balken = (ProgressBar)h.Fenster.Controls.Find("progressBar_Download", true)[0];
-                Assert.Equal(1, balken.Maximum);
-                Assert.Equal(1, balken.Value);
-                Assert.Equal(1, InDerKonsole("QX-0002"));
+                Assert.Equal(2, balken.Maximum);
+                Assert.Equal(2, balken.Value);
+                // jedes Paket über eine eigene Verbindung: beide ganz, wie auf dem Server
+                string server = Path.Combine(Environment.GetEnvironmentVariable("QUATEREX_FTP_ROOT") ?? "/tmp/quaterex-ftp", DownloadUmgebung.Frei, "Pakete");
+                foreach (string zip in new[] { "Signaturen_01.zip", "WinUpdate_Konfig_02.zip" })
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(server, zip)), File.ReadAllBytes(Path.Combine(u.Pfad("Pakete"), zip)));
+                Assert.Equal(2, InDerKonsole("QX-0004") + InDerKonsole("QX-0010"));
             }
         }
 

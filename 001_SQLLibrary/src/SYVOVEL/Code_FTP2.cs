@@ -204,7 +204,8 @@ namespace SYVOVEL
                 // Daten-Download von der Website in separatem Thread, um UI nicht zu blockieren
                 bw.DoWork += (object sender, DoWorkEventArgs e) =>
                 {
-
+                    // Einzeln lädt jeder Download über client, gleichzeitige (MULTIDL) über eine eigene Verbindung
+                    dynamic verbindung = client;
                     try
                     {
                         // Counts workers that have started. The completion handler decrements it
@@ -228,11 +229,19 @@ namespace SYVOVEL
                             // the single-download branch of the completion handler.
                             ActiveDownload = true;
                         }
+                        else
+                        {
+                            verbindung = new Code_FTP2().client;
+                            verbindung.Credentials = client.Credentials;
+                            verbindung.Host = client.Host;
+                            verbindung.Port = client.Port;
+                            verbindung.DataConnectionType = client.DataConnectionType;
+                        }
 
                         // Event 2 tells listeners that this package has started transferring.
                         OnPaketEvent(2, paket);
 
-                        Stream streamReader = client.OpenRead(filepath);
+                        Stream streamReader = verbindung.OpenRead(filepath);
                         StreamReader stream = new StreamReader(streamReader);
 
                         try
@@ -285,7 +294,7 @@ namespace SYVOVEL
                         
                         // The final server reply is read after the data stream is closed. Its code
                         // becomes the worker result that RunWorkerCompleted parses.
-                        e.Result = client.GetReply().Code;
+                        e.Result = verbindung.GetReply().Code;
                         Log.schreibe_Logdatei(filepath + " Download fertig, status: " + e.Result?.ToString(), GetType());
                     }
                     catch (WebException ex)
@@ -298,6 +307,13 @@ namespace SYVOVEL
                     catch (Exception e5)
                     {
                         ExceptionHandler.Error_Handler(e5, "");                        
+                    }
+                    finally
+                    {
+                        if (!ReferenceEquals(verbindung, client))
+                        {
+                            verbindung.Disconnect();
+                        }
                     }
                 };
 

@@ -9,8 +9,7 @@ namespace SYVOVEL._02GUI.Sub
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-            FTP.Code.setCreds(Benutzername, Passwort);
-            FTP.Code.setServerAdress(ti.settings.FTP_Server, 21);
+            set_login_settings(Benutzername, Passwort);
 
             return FTP.Code.check_file(dateipfad);
         }
@@ -51,7 +50,9 @@ namespace SYVOVEL._02GUI.Sub
         public static void set_login_settings(string Benutzername, string Passwort)
         {
             FTP.Code.setCreds(Benutzername, Passwort);
-            FTP.Code.setServerAdress(ti.settings.FTP_Server, 21);
+            // ohne FTP_Port in der QUATEREX.ini der Standard-Port 21
+            FTP.Code.setServerAdress(ti.settings.FTP_Server, string.IsNullOrEmpty(ti.settings.FTP_Port) ? 21 : Convert.ToInt32(ti.settings.FTP_Port));
+            FTP.Code.set_connection_type(ti.settings.FTP_CON_TYP);
         }
 
         public int PaketeDB_laden()
