@@ -38,6 +38,22 @@ namespace Tests.SQL_Library
         }
 
         [Fact]
+        public void Computer_DataRowInsert_KeepsIdx()
+        {
+            using (TestDb db = new TestDb())
+            {
+                Assert.True(Tabelle_Computer_QUATEREX.Create(db.Command));
+                string t = Const.TabelleSql.QUATEREX_COMPUTER;
+                DataTable dt = new DataTable();
+                new System.Data.SQLite.SQLiteDataAdapter("SELECT * FROM " + t, db.Connection).Fill(dt);
+                DataRow row = dt.NewRow();
+                row[Const.QUATEREX_ComputerFN.IDX] = 7;
+                Assert.True(Tabelle_Computer_QUATEREX.Insert(db.Command, row));
+                Assert.Equal(7L, db.Scalar($"SELECT {Const.QUATEREX_ComputerFN.IDX} FROM {t}"));
+            }
+        }
+
+        [Fact]
         public void Computer_ColumADD_AddsMissingColumnOnce()
         {
             using (TestDb db = new TestDb())
@@ -115,6 +131,28 @@ namespace Tests.SQL_Library
                 List<Typ.TabelleGruppe> alle = new List<Typ.TabelleGruppe>();
                 Assert.True(Tabelle_Gruppe_Global.Select_All(db.Command, ref alle));
                 Assert.Equal(new[] { "Oben", "Unten2" }, alle.ConvertAll(g => g.Name).ToArray());
+            }
+        }
+
+        [Fact]
+        public void GruppeGlobal_DataRowInsert_WritesParentIndex()
+        {
+            using (TestDb db = new TestDb())
+            {
+                Assert.True(Tabelle_Gruppe_Global.Create(db.Command));
+                DataTable dt = new DataTable();
+                new System.Data.SQLite.SQLiteDataAdapter("SELECT * FROM " + Const.TabelleSql.GLOBAL_GROUPS, db.Connection).Fill(dt);
+                DataRow oben = dt.NewRow();
+                oben[Const.gruppeFN.NAME] = "Oben";
+                Assert.True(Tabelle_Gruppe_Global.Insert(db.Command, oben));
+                DataRow unten = dt.NewRow();
+                unten[Const.gruppeFN.NAME] = "Unten";
+                unten[Const.gruppeFN.IDX_PARENTS] = 1;
+                Assert.True(Tabelle_Gruppe_Global.Insert(db.Command, unten));
+
+                List<Typ.TabelleGruppe> alle = new List<Typ.TabelleGruppe>();
+                Assert.True(Tabelle_Gruppe_Global.Select_All(db.Command, ref alle));
+                Assert.Equal(new[] { Const.IDX_GROUP_NO_PARENTS, 1 }, alle.ConvertAll(g => g.IDX_Parents).ToArray());
             }
         }
 

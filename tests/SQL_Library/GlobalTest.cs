@@ -46,6 +46,23 @@ namespace Tests.SQL_Library
         }
 
         [Fact]
+        public void Global_SelectThenUpdate_KeepsGuidAndInstallMin()
+        {
+            using (TestDb db = new TestDb())
+            {
+                Assert.True(Tabelle_Global_QUATEREX.Create(db.Command));
+                Assert.True(Tabelle_Global_QUATEREX.Insert(db.Command, new Typ.TabelleGlobal { IDX = 1, Guid = 42, InstallTime_Min = "15" }));
+                Typ.TabelleGlobal read = new Typ.TabelleGlobal { IDX = 1 };
+                Assert.True(Tabelle_Global_QUATEREX.Select(db.Command, ref read));
+                Assert.True(Tabelle_Global_QUATEREX.Update(db.Command, read));
+                Typ.TabelleGlobal again = new Typ.TabelleGlobal { IDX = 1 };
+                Assert.True(Tabelle_Global_QUATEREX.Select(db.Command, ref again));
+                Assert.Equal(42, again.Guid);
+                Assert.Equal("15", again.InstallTime_Min);
+            }
+        }
+
+        [Fact]
         public void Logon_Row0_InsertAndSelect()
         {
             using (TestDb db = new TestDb())

@@ -36,6 +36,16 @@ namespace Tests.SQL_Library
         }
 
         [Fact]
+        public void Change_Clear_RemovesFlagOfChange_Set()
+        {
+            string flag = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location), "QUATEREX-FTP.logon");
+            Assert.True(SQL_Main.Change_Set());
+            Assert.True(File.Exists(flag));
+            Assert.True(SQL_Main.Change_Clear());
+            Assert.False(File.Exists(flag));
+        }
+
+        [Fact]
         public void CreateFile_InMissingFolder_ReturnsFalse()
         {
             string path = Path.Combine(Path.GetTempPath(), "SQL_Library_Tests_fehlt_" + System.Guid.NewGuid().ToString("N"), "x.db");

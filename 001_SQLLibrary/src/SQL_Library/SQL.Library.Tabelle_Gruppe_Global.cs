@@ -106,13 +106,14 @@ namespace SQL_Library
         {
             try
             {
-                // Only the name is written from the row; the parent index column stays NULL in the
-                // database.
-                command.CommandText = "INSERT INTO " + Const.TabelleSql.GLOBAL_GROUPS + " ( " + Const.gruppeFN.NAME + ") VALUES ( @name);";
+                // Name and parent index are written from the row; a row without a parent index
+                // becomes a top-level group, as in HDGuard.Group_Insert.
+                command.CommandText = "INSERT INTO " + Const.TabelleSql.GLOBAL_GROUPS + " ( " + Const.gruppeFN.NAME + "," + Const.gruppeFN.IDX_PARENTS + ") VALUES ( @name, @idxParents);";
                 command.Parameters.Clear();
-                // A DBNull cell turns into an empty string through ToString, and a missing column
-                // throws and makes the method return false.
+                // A DBNull cell turns into an empty string through ToString, and a missing name
+                // column throws and makes the method return false.
                 command.Parameters.AddWithValue("@name", (row[Const.gruppeFN.NAME])?.ToString());
+                command.Parameters.AddWithValue("@idxParents", row.Table.Columns.Contains(Const.gruppeFN.IDX_PARENTS) && row[Const.gruppeFN.IDX_PARENTS] != DBNull.Value ? row[Const.gruppeFN.IDX_PARENTS] : Const.IDX_GROUP_NO_PARENTS);
                 command.ExecuteNonQuery();
                 return true;
             }
@@ -146,8 +147,8 @@ namespace SQL_Library
                 reader.Read();
                 ds.IDX = Convert.ToInt32(reader[Const.gruppeFN.IDX]);
                 ds.Name = Convert.ToString(reader[Const.gruppeFN.NAME]);
-                // A NULL parent index, as written by the DataRow insert, makes Convert.ToInt32
-                // fail on DBNull, so that group cannot be read here and false is returned.
+                // A NULL parent index makes Convert.ToInt32 fail on DBNull, so that group cannot
+                // be read here and false is returned.
                 ds.IDX_Parents = Convert.ToInt32(reader[Const.gruppeFN.IDX_PARENTS]);
                 reader.Close();
                 reader.Dispose();

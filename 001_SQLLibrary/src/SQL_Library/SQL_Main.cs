@@ -45,12 +45,11 @@ namespace SQL_Library
         {
             try
             {
-                // Removes the .change flag, not the .logon file that Change_Set creates;
-                // File.Delete does not throw when the file is absent, so a missing file gives
-                // true.
+                // Removes the .logon flag that Change_Set creates; File.Delete does not throw
+                // when the file is absent, so a missing file gives true.
                 string path = Path.Combine(Path.GetDirectoryName(
                               System.Reflection.Assembly.GetEntryAssembly().Location),
-                              "QUATEREX-FTP.change");
+                              "QUATEREX-FTP.logon");
 
                 File.Delete(path);
                 return !File.Exists(path);

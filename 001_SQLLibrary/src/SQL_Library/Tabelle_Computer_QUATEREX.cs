@@ -162,9 +162,9 @@ namespace SQL_Library
         {
             try
             {
-                // Unlike the typed overload, this leaves out IDX and includes the registry key. A
-                // row inserted this way has a NULL IDX unless the column has a default.
+                // Unlike the typed overload, this includes the registry key.
                 command.CommandText = "INSERT INTO " + Const.TabelleSql.QUATEREX_COMPUTER + " ( " +
+                QUATEREX_ComputerFN[0] + ", " +
                 QUATEREX_ComputerFN[1] + ", " +
                 QUATEREX_ComputerFN[2] + ", " +
                 QUATEREX_ComputerFN[3] + ", " +
@@ -175,8 +175,9 @@ namespace SQL_Library
                 QUATEREX_ComputerFN[8] + ", " +
                 QUATEREX_ComputerFN[9] + ", " +
                 QUATEREX_ComputerFN[10] + ") VALUES ( " +
-                "@p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10);";
+                "@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10);";
                 command.Parameters.Clear();
+                AddParameter(command, "@p0", row[QUATEREX_ComputerFN[0]].ToString());
                 AddParameter(command, "@p1", row[QUATEREX_ComputerFN[1]].ToString());
                 AddParameter(command, "@p2", row[QUATEREX_ComputerFN[2]].ToString());
                 AddParameter(command, "@p3", row[QUATEREX_ComputerFN[3]].ToString());

@@ -202,10 +202,10 @@ namespace SQL_Library
 				// method returns false with dsGlobal partly unchanged.
 				f_reader.Read();
 				// Fields are filled into the existing dsGlobal object, so its nested QuaterexShare
-				// and Optionen objects must already exist. INI_GUID and INSTALL_TIME_MIN are
-				// written by Insert and Update but are not read back here.
+				// and Optionen objects must already exist.
 				dsGlobal.IDX = Convert.ToInt32(f_reader[Const.globalFN.IDX]);
                 dsGlobal.QuaterexShare.IDX = Convert.ToInt32(f_reader[Const.globalFN.IDX_GLOBAL_SHARE]);
+				dsGlobal.Guid = Convert.ToInt32(f_reader[Const.globalFN.INI_GUID]);
                 dsGlobal.TimeoutConnect = f_reader[Const.globalFN.TIMEOUT_CONNECT].ToString();
 				dsGlobal.WaitReconnect = f_reader[Const.globalFN.WAIT_RECONNECT].ToString();
 				dsGlobal.AutoCheck	= f_reader[Const.globalFN.AUTO_CHECK].ToString();
@@ -218,6 +218,7 @@ namespace SQL_Library
                 dsGlobal.Optionen.InstallTag = f_reader[Const.globalFN.INSTALL_TAG].ToString();
 				dsGlobal.Optionen.InstallZeitVon = f_reader[Const.globalFN.INSTALL_TIME_VON].ToString();
 				dsGlobal.Optionen.InstallZeitBis = f_reader[Const.globalFN.INSTALL_TIME_BIS].ToString();
+				dsGlobal.InstallTime_Min = f_reader[Const.globalFN.INSTALL_TIME_MIN].ToString();
 				dsGlobal.BackupDirectory = f_reader[Const.globalFN.BACKUP_PATH].ToString();
 				dsGlobal.BackupPeriode = f_reader[Const.globalFN.BACKUP_PERIODE].ToString();
 				dsGlobal.BackupLastTime = f_reader[Const.globalFN.BACKUP_LASTTIMME].ToString();
