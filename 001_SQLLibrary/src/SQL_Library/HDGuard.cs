@@ -61,6 +61,7 @@ namespace SQL_Library
         }
         public bool Close()
         {
+            if (_command != null) _command.Dispose();
             bool OK = SQL_Main.Close(_connection);
             return OK;
         }
@@ -97,7 +98,7 @@ namespace SQL_Library
             //*******************  GLOBAL Pc an Web-Computer w Passwort  *********************************
             delegateTableCreate = Tabelle_PcwPw_Global.Create;
             // The resource name passed here is used only in the error message.
-            DatabaseTORVETO_Create_Table(delegateTableCreate, RESOURCE.Resource_Tabellen.Tabelle02_GLOBAL_COMPUTER);
+            DatabaseTORVETO_Create_Table(delegateTableCreate, RESOURCE.Resource_Tabellen.Tabelle03_GLOBAL_PASSWORD);
             //*******************  User Logon Windows  *********************************
             delegateTableCreate = Tabelle_Logon_Global.Create;
             DatabaseTORVETO_Create_Table(delegateTableCreate, RESOURCE.Resource_Tabellen.Tabelle05_GLOBAL_LOGON);

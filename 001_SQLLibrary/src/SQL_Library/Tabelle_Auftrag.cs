@@ -257,7 +257,8 @@ namespace SQL_Library
                 Const.auftragFN.KEY_IMAGE + " = @" + Const.auftragFN.KEY_IMAGE + " WHERE " +
                 Const.auftragFN.IDX + " = @" + Const.auftragFN.IDX;
 
-            // The command is created on its own connection and is never disposed here.
+            // The command is created on its own connection and disposed after the update, also
+            // when the update throws.
             SQLiteCommand command = new SQLiteCommand(txt, connection);
 
 
@@ -289,7 +290,10 @@ namespace SQL_Library
             command.Parameters.AddWithValue("@" + Const.auftragFN.IDX_IMAGE, row[Const.auftragFN.IDX_IMAGE]);
             command.Parameters.AddWithValue("@" + Const.auftragFN.KEY_IMAGE, row[Const.auftragFN.KEY_IMAGE]);
 
-            command.ExecuteNonQuery();
+            using (command)
+            {
+                command.ExecuteNonQuery();
+            }
         }
         /// <summary>
         /// The key is read from the Original row version, so the row can still be found after it
@@ -777,22 +781,18 @@ namespace SQL_Library
         /// <param name="soll"></param>
         public static void Update_PlannungSoll(SQLiteCommand command,  string idx, string soll)
         {
-            // Exceptions are swallowed, so the caller cannot tell whether the order was marked.
+            // Exceptions reach the caller, so a failed update is not taken for a marked order.
             // Both values are bound as strings.
-            try
-            {
-                command.CommandText = string.Format(
-                @"UPDATE {0} SET {2}=@{2} WHERE {0}.{1}=@{1}",
-                Const.TabelleSql.QUATEREX_AUFTRAG, Const.auftragFN.IDX,Const.auftragFN.PLANUNG_SOLL);
+            command.CommandText = string.Format(
+            @"UPDATE {0} SET {2}=@{2} WHERE {0}.{1}=@{1}",
+            Const.TabelleSql.QUATEREX_AUFTRAG, Const.auftragFN.IDX,Const.auftragFN.PLANUNG_SOLL);
 
-                command.Parameters.Clear();
-                command.Parameters.AddWithValue("@" + Const.auftragFN.IDX, idx);
-                command.Parameters.AddWithValue("@" + Const.auftragFN.PLANUNG_SOLL, soll);
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@" + Const.auftragFN.IDX, idx);
+            command.Parameters.AddWithValue("@" + Const.auftragFN.PLANUNG_SOLL, soll);
 
-                command.ExecuteNonQuery();
-                command.Parameters.Clear();
-            }
-            catch{ }
+            command.ExecuteNonQuery();
+            command.Parameters.Clear();
         }
 
         /// <summary>

@@ -30,8 +30,9 @@ namespace SQL_Library
 
                 command.ExecuteNonQuery();
 
-                // Registration in the version table happens on every call, because this Create has
-                // no setFirst switch.
+                if (!setFirst)
+                    return true;
+
                 if (!Tabelle_Version.SetFirst(command, Const.TabelleSql.GLOBAL_LOGON, 1, "First"))
                     return false;
 

@@ -31,6 +31,8 @@ namespace SQL_Library
 
                 command.ExecuteNonQuery();
 
+                if (!first) return true;
+
                 #region Version Speichern
 
                 // Records version 1 of this table after the schema exists. If recording fails,

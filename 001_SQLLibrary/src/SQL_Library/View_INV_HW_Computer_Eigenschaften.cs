@@ -297,16 +297,20 @@ namespace SQL_Library
         {
             try
             {
-                SQLiteCommand command = new SQLiteCommand(sqlAbfrage, connection);
-                if (parameter != null)
-                {
-                    command.Parameters.AddRange(parameter);
-                }
-                SQLiteDataAdapter dataAdapter = new SQLiteDataAdapter(command);
                 DataTable dataTable = new DataTable();
-                // Filling a DataTable opens and closes the connection as needed and frees the
-                // reader before rows are mapped.
-                dataAdapter.Fill(dataTable);
+                using (SQLiteCommand command = new SQLiteCommand(sqlAbfrage, connection))
+                {
+                    if (parameter != null)
+                    {
+                        command.Parameters.AddRange(parameter);
+                    }
+                    using (SQLiteDataAdapter dataAdapter = new SQLiteDataAdapter(command))
+                    {
+                        // Filling a DataTable opens and closes the connection as needed and frees the
+                        // reader before rows are mapped.
+                        dataAdapter.Fill(dataTable);
+                    }
+                }
 
                 // Rows already added stay in the list if a later row fails to convert and false is
                 // returned.

@@ -87,12 +87,12 @@ namespace SQL_Library
         {
             try
             {
-                SQLiteDataAdapter sqLiteDataAdapter = new SQLiteDataAdapter(sqlAbfrage, connection);
-
-
                 DataTable myTable = new DataTable();
 
-                sqLiteDataAdapter.Fill(myTable);
+                using (SQLiteDataAdapter sqLiteDataAdapter = new SQLiteDataAdapter(sqlAbfrage, connection))
+                {
+                    sqLiteDataAdapter.Fill(myTable);
+                }
 
                 foreach (DataRow row in myTable.Rows)
                 {
