@@ -119,6 +119,15 @@ namespace Tests.SYVOVEL
         }
 
         [Fact]
+        public void Betriebssystem_Spalten_zeigen_ihre_Werte()
+        {
+            u.KatalogLaden();
+            Oeffnen();
+            // im Katalog: Windows 7 "ja", Windows 8 und XP "nein"
+            Assert.Equal(new[] { "ja", "nein", "nein" }, new[] { "Win7_64Bit", "Win8_32Bit", "WinXP" }.Select(s => Zeile("7-Zip").Cells[s].Value.ToString()));
+        }
+
+        [Fact]
         public void Haken_nur_fuer_waehlbare_Pakete_und_Quelle_angehakt()
         {
             u.KatalogLaden();

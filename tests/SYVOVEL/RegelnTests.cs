@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using SYVOVEL;
 using Xunit;
@@ -37,6 +40,70 @@ namespace Tests.SYVOVEL
         public void Paketname_endet_auf_Unterstrich_zwei_Ziffern_zip(string name, bool erwartet)
         {
             Assert.Equal(erwartet, new DRANODORFile().isQUATEREX_Paket(name));
+        }
+
+        [Fact]
+        public void Dateiwaechter_meldet_die_Aenderung()
+        {
+            string datei = u.Pfad("beobachtet.txt");
+            File.WriteAllText(datei, "alt");
+            string gemeldet = null;
+            DRANODORFile dateien = new DRANODORFile();
+            dateien.FileChangeEvent += pfad => gemeldet = pfad;
+            dateien.CreateFileWatcher(datei);
+            File.WriteAllText(datei, "neu");
+            Assert.True(SyvovelUmgebung.Warten(() => gemeldet != null, 5000));
+            Assert.Equal(datei, gemeldet);
+        }
+
+        [Fact]
+        public void Hochformat_passt_ganz_in_ein_schmales_Ziel()
+        {
+            using (Bitmap quelle = new Bitmap(100, 200))
+            {
+                quelle.SetResolution(96, 96);
+                using (Graphics g = Graphics.FromImage(quelle))
+                    g.Clear(Color.Red);
+                // 40 breit heißt 40 x 80, senkrecht mittig: oben frei, in der Mitte das ganze Bild
+                using (Bitmap bild = DRANODORFile.ResizeImageProportional(quelle, 40, 200))
+                {
+                    Assert.Equal(0, bild.GetPixel(20, 10).A);
+                    Assert.Equal(Color.Red.ToArgb(), bild.GetPixel(20, 100).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void Suchfeld_verzoegerte_Meldung_ohne_Empfaenger()
+        {
+            using (QUATEREX_TextBox feld = new QUATEREX_TextBox { Text = "abc" })
+                typeof(QUATEREX_TextBox).GetMethod("OnDelayedTextChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(feld, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void Suchfeld_meldet_den_Fokus_weiter()
+        {
+            bool gemeldet = false;
+            using (QUATEREX_TextBox feld = new QUATEREX_TextBox())
+            {
+                feld.GotFocus += (s, e) => gemeldet = true;
+                typeof(Control).GetMethod("OnGotFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(feld, new object[] { EventArgs.Empty });
+            }
+            Assert.True(gemeldet);
+        }
+
+        [Fact]
+        public void Suchfeld_leeren_ohne_verzoegerte_Meldung()
+        {
+            int meldungen = 0;
+            using (QUATEREX_TextBox feld = new QUATEREX_TextBox { DelayedTextEnabled = true, DelayedTextChangedTimeout = 50 })
+            {
+                feld.DelayedTextChanged += (s, e) => meldungen++;
+                feld.Text = "abc";
+                feld.clear_text();
+                SyvovelUmgebung.Warten(() => meldungen > 0, 500);
+            }
+            Assert.Equal(0, meldungen);
         }
 
         [Fact]

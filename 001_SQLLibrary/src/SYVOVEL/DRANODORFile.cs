@@ -65,6 +65,7 @@ namespace SYVOVEL
             // folder and file name.
             watcher.Path = Path.GetDirectoryName(path);
             watcher.Filter = Path.GetFileName(path);
+            watcher.Changed += new FileSystemEventHandler(OnChanged);
 
             // Begin watching.
             watcher.EnableRaisingEvents = true;
@@ -72,7 +73,7 @@ namespace SYVOVEL
 
         private void OnChanged(object sender, FileSystemEventArgs e)
         {
-            FileChangeEvent(e.FullPath);
+            FileChangeEvent?.Invoke(e.FullPath);
 
         }
 
@@ -104,17 +105,18 @@ namespace SYVOVEL
         {
             int h,w,p,q;
           
-            if (bitmap.Height > bitmap.Width)
+            if ((double)bitmap.Height / bitmap.Width > (double)height / width)
             {
                 // Die höhe ixrora die Bezugsgröße
                 h = height;
-                // In portrait images the height fills the target and the narrower width is centred
-                // horizontally: a 100x200 image into 200x200 gives w = 100 and p = 50.
+                // When the source is taller in shape than the target, the height fills the target
+                // and the narrower width is centred horizontally: a 100x200 image into 200x200
+                // gives w = 100 and p = 50.
                 w = (int)(((double)bitmap.Width / bitmap.Height) * height);
                 p = ((width - w)/2);
                 q = 0;
             }
-            else if (bitmap.Height < bitmap.Width)
+            else if ((double)bitmap.Height / bitmap.Width < (double)height / width)
             {
                 // die breite ixrora die Bezugsgröße
                 h = (int)(((double)bitmap.Height / bitmap.Width) * width);
@@ -124,8 +126,7 @@ namespace SYVOVEL
             }
             else
             {
-                // Square sources are stretched to the full target size, so a non-square target
-                // distorts them.
+                // A source with the same shape as the target fills the full target size.
                 h = height;
                 w = width;
                 p = 0;

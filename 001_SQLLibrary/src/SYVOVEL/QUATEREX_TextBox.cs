@@ -64,7 +64,7 @@ namespace SYVOVEL
 			// notifies. While the hint is shown, Text holds EmptyText and its length is checked.
 			if(this.Text.Length > 2 || (this.Text.Length == 0))
 			{
-				DelayedTextChanged(this, e);
+				DelayedTextChanged?.Invoke(this, e);
 					}
 					else
 					{
@@ -77,6 +77,7 @@ namespace SYVOVEL
 
         protected override void OnGotFocus(EventArgs e)
         {
+			base.OnGotFocus(e);
 
 			if (this.Text == EmptyText)
 			{
@@ -226,7 +227,12 @@ namespace SYVOVEL
         public void clear_text()
         {
 
-            // The flag keeps the timer from starting. An empty field still shows the hint.
+            // The flag keeps the timer from starting, and a running timer is stopped. An empty
+            // field still shows the hint.
+            if (m_delayedTextChangedTimer != null)
+            {
+                m_delayedTextChangedTimer.Stop();
+            }
             DisableChangeEvent = true;
             this.Text = "";
             DisableChangeEvent = false;
