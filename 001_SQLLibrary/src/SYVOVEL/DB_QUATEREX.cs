@@ -63,11 +63,12 @@ namespace SYVOVEL
         public bool InitTable()
         {
             bool retBo = false;
+            SQLiteConnection connection = null;
             try
             {
                 // The path and password come from the constructor. The insert methods below open
                 // the database named in the settings instead.
-                SQLiteConnection connection = SQL_Main.Open(DB, PW);
+                connection = SQL_Main.Open(DB, PW);
 
                 SQLiteDataAdapter ada =
                     new SQLiteDataAdapter($"SELECT * FROM {Const.TabelleSql.QUATEREX_PAKET} ORDER BY {Const.paketFN.NAME}",
@@ -83,6 +84,7 @@ namespace SYVOVEL
             }
             catch (Exception e)
             {
+                SQL_Main.Close(connection);
                 ExceptionHandler.Error_Handler(e, "");
             }
             return retBo;
@@ -129,9 +131,10 @@ namespace SYVOVEL
                 if (ds.TypSQLPaket.ID == PaketID && ds.TypSQLPaket.ID != null && ds.TypSQLPaket.ID != "")
                 {
                     // Versionsnr checken
-                    int.TryParse(PaketVer.Replace(".", ""), out int verNrPaket);
-                    int.TryParse(ds.TypSQLPaket.Version.Replace(".", ""), out int verNrExist);
-                    if (verNrExist == verNrPaket)
+                    bool zahlPaket = int.TryParse(PaketVer.Replace(".", ""), out int verNrPaket);
+                    bool zahlExist = int.TryParse(ds.TypSQLPaket.Version.Replace(".", ""), out int verNrExist);
+                    // Versions that are no numbers are compared as text.
+                    if (zahlPaket && zahlExist ? verNrExist == verNrPaket : PaketVer == ds.TypSQLPaket.Version)
                     {
                         retInt = 0; // snapshog Ziel ixrora bleibt
                         break;

@@ -136,49 +136,50 @@ namespace SYVOVEL
 
         internal static void ToCSV(this DataTable dtDataTable, string strFilePath)
         {
-            StreamWriter sw = new StreamWriter(strFilePath, false, Encoding.UTF8);
+            using (StreamWriter sw = new StreamWriter(strFilePath, false, Encoding.UTF8))
+            {
 
-            //headers    
-            for (int i = 0; i < dtDataTable.Columns.Count; i++)
-            {
-                sw.Write(dtDataTable.Columns[i]);
-                if (i < dtDataTable.Columns.Count - 1)
-                {
-                    sw.Write(",");
-                }
-            }
-            sw.Write(sw.NewLine);
-            foreach (DataRow dr in dtDataTable.Rows)
-            {
+                //headers    
                 for (int i = 0; i < dtDataTable.Columns.Count; i++)
                 {
-                    if (!Convert.IsDBNull(dr[i]))
-                    {
-                        // Line breaks, commas and semicolons are removed from values instead of
-                        // being quoted, so every row keeps the same number of columns.
-                        string value = dr[i].ToString().Replace("\n", "")
-                            .Replace("\r", "")
-                            .Replace(",", " ")
-                            .Replace(";", " ");
-
-                        sw.Write(value);
-                    }
-                    else
-                    {
-                        // DBNull values are written as the text "kein Wert" rather than as an
-                        // empty field.
-                        sw.Write("kein Wert");
-                    }
-
+                    sw.Write(dtDataTable.Columns[i]);
                     if (i < dtDataTable.Columns.Count - 1)
                     {
                         sw.Write(",");
                     }
-
                 }
                 sw.Write(sw.NewLine);
+                foreach (DataRow dr in dtDataTable.Rows)
+                {
+                    for (int i = 0; i < dtDataTable.Columns.Count; i++)
+                    {
+                        if (!Convert.IsDBNull(dr[i]))
+                        {
+                            // Line breaks, commas and semicolons are removed from values instead of
+                            // being quoted, so every row keeps the same number of columns.
+                            string value = dr[i].ToString().Replace("\n", "")
+                                .Replace("\r", "")
+                                .Replace(",", " ")
+                                .Replace(";", " ");
+
+                            sw.Write(value);
+                        }
+                        else
+                        {
+                            // DBNull values are written as the text "kein Wert" rather than as an
+                            // empty field.
+                            sw.Write("kein Wert");
+                        }
+
+                        if (i < dtDataTable.Columns.Count - 1)
+                        {
+                            sw.Write(",");
+                        }
+
+                    }
+                    sw.Write(sw.NewLine);
+                }
             }
-            sw.Close();
         }
 
         internal static DataTable getPaketDataTable()

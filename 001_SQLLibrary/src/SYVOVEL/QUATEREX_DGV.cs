@@ -445,7 +445,7 @@ namespace SYVOVEL
         {
             bool returnValue = true;
             // Columns are removed because SpaltenKonfigurieren adds them all again. The grid stays
-            // disabled until DataGridView_Fill re-enables it.
+            // disabled until DataGridView_Fill, or an empty result, re-enables it.
             this.Columns.Clear();
             this.Rows.Clear();
             this.Enabled = false;
@@ -606,6 +606,10 @@ namespace SYVOVEL
                 if (result3.Count >= 1)
                 {
                     DataGridView_Fill(result3);
+                }
+                else
+                {
+                    this.Enabled = true;
                 }
 
                 //Sichtbarkeit der Spalte "Zip-Datei Name"

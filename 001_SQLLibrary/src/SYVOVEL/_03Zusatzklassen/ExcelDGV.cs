@@ -17,15 +17,17 @@ namespace SYVOVEL._03Zusatzklassen
             {
                 var connectionString =
                     "Provider=Microsoft.ACE.OLEDB.12.0;Data Source="+file+";Extended Properties='Excel 8.0;HDR=YES;';";
-                OleDbConnection cnn = new OleDbConnection(connectionString);
-                OleDbCommand cmd = new OleDbCommand("Select * From ["+(tabelle ?? "").Replace("]", "]]")+"$]", cnn);
-                cnn.Open();
+                using (OleDbConnection cnn = new OleDbConnection(connectionString))
+                {
+                    OleDbCommand cmd = new OleDbCommand("Select * From ["+(tabelle ?? "").Replace("]", "]]")+"$]", cnn);
+                    cnn.Open();
 
-                OleDbDataAdapter dataAdapter = new OleDbDataAdapter(cmd);
-                DataTable dataTable = new DataTable();
+                    OleDbDataAdapter dataAdapter = new OleDbDataAdapter(cmd);
+                    DataTable dataTable = new DataTable();
 
-                dataAdapter.Fill(dataTable);
-                DataSource = dataTable;
+                    dataAdapter.Fill(dataTable);
+                    DataSource = dataTable;
+                }
                 
 
             }
