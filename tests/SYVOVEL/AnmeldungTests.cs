@@ -110,9 +110,14 @@ namespace Tests.SYVOVEL
             frei.Stop();
             GUI_Login_Code.set_login_settings(SyvovelUmgebung.Benutzer, SyvovelUmgebung.Kennwort);
             Assert.False(GUI_Login_Code.check_credentials());
+            // die gescheiterte Verbindungsprüfung lässt die Anmeldedaten stehen
+            Assert.False(GUI_Login_Code.check_connection());
+            FTP.Code.client.Port = 21;
+            Assert.True(GUI_Login_Code.check_filedl());
 
             ti.settings.FTP_Port = "21";
             GUI_Login_Code.set_login_settings(SyvovelUmgebung.Benutzer, SyvovelUmgebung.Kennwort);
+            Assert.Equal("127.0.0.1", System.Threading.Tasks.Task.Run(() => FTP.Code.a_con()).Result.Host);
             Assert.True(GUI_Login_Code.connect());
             Assert.True(GUI_Login_Code.check_credentials());
             Assert.True(GUI_Login_Code.check_filedl());

@@ -79,5 +79,31 @@ namespace Tests.SYVOVEL
             Assert.NotEqual("quaterex", kennwort);
             Assert.Equal("quaterex", DRANODORCrypt.Decrypt(kennwort));
         }
+
+        [Fact]
+        public void Start_ohne_Server_Eintrag_und_mit_Verbindungslog_in_fehlendem_Ordner_prueft_die_Eintraege()
+        {
+            string app = Path.Combine(u.Ordner, "app");
+            Directory.CreateDirectory(app);
+            string bin = Path.GetDirectoryName(typeof(FTP).Assembly.Location);
+            File.Copy(Path.Combine(bin, "QUATEREX-FTP.exe"), Path.Combine(app, "QUATEREX-FTP.exe"));
+            string log = Path.Combine(app, "a.log");
+            File.WriteAllText(Path.Combine(app, "QUATEREX.ini"), "[FTP]\nlog=" + log + "\nlog2=" + Path.Combine(app, "fehlt", "b.log") +
+                "\nDefault_User=kunde\nDefault_PW=quaterex\nFTP_DB_Filepath=" + SyvovelUmgebung.Katalog + "\nTestPath1=a.txt\nTestPath2=b.txt\nauto_update=False\n");
+
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "QUATEREX-FTP.exe") + "\"") { UseShellExecute = false, WorkingDirectory = app };
+            start.EnvironmentVariables["MONO_PATH"] = bin;
+            start.EnvironmentVariables["LD_LIBRARY_PATH"] = bin;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process programm = Process.Start(start))
+            {
+                // die Liste der fehlenden Einträge wird gezeigt: das Programm wartet auf sie
+                bool geprueft = SyvovelUmgebung.Warten(() => programm.HasExited || (File.Exists(log) && File.ReadAllText(log).Contains("Prüfe Konfigurations Parameter...")), 60000);
+                bool offen = !programm.HasExited;
+                if (offen)
+                    programm.Kill();
+                Assert.True(geprueft && offen);
+            }
+        }
     }
 }

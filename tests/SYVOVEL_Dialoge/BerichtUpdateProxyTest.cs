@@ -39,10 +39,15 @@ namespace Tests.SYVOVEL_Dialoge
             var meldungen = MeldungenSchliessen(() => DRANODOR_Update.update("dkf", "", null));
 
             Assert.Contains("Update-Server konnte nicht erreicht werden.", Assert.Single(meldungen));
+
+            // die Versionsprüfung protokolliert den unerreichbaren Server, statt eine Ausnahme zu werfen
+            DRANODOR_Update.check_update(true, 1, 4, 19, "dkf");
+            Assert.Contains("vendor.example nicht erreichbar Update-Check nicht möglich!", File.ReadAllText(ti.Const.log));
         }
 
         [Theory]
         [InlineData("http://127.0.0.1:8888", "127.0.0.1", "8888")]
+        [InlineData("http://proxy.example", "proxy.example", "80")]
         [InlineData(null, "0", "0")]
         public void GetProxy_LiefertSystemProxyOderNull(string umgebung, string host, string port)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -105,11 +106,15 @@ namespace Tests.SYVOVEL_Download
             ti.settings.local_dl = true;
             using (Hauptfenster h = new Hauptfenster())
             {
+                // der Katalog nennt keine Größe, und nach dem Anhaken legt ein anderer Download die Datei an
+                h.Zeile("Signaturen_01.zip").Cells["Dateigröße"].Value = 0;
                 h.Anhaken("Signaturen_01.zip");
+                File.WriteAllText(Path.Combine(u.Pfad("Pakete"), "Signaturen_01.zip"), "alt");
                 h.Herunterladen();
 
                 Assert.Equal(new[] { 2, 1010, 0, 404 }, h.Ereignisse);
-                Assert.True(File.Exists(Path.Combine(u.Pfad("Pakete"), "Signaturen_01.zip")));
+                string server = Path.Combine(Environment.GetEnvironmentVariable("QUATEREX_FTP_ROOT") ?? "/tmp/quaterex-ftp", DownloadUmgebung.Frei, "Pakete");
+                Assert.Equal(File.ReadAllBytes(Path.Combine(server, "Signaturen_01.zip")), File.ReadAllBytes(Path.Combine(u.Pfad("Pakete"), "Signaturen_01.zip")));
                 Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "Signaturen_01.zip")));
                 Assert.Equal(1, InDerKonsole("QX-0004"));
             }
@@ -232,6 +237,46 @@ namespace Tests.SYVOVEL_Download
                 if ((bool)FTP.Code.client.FileExists("home/" + name))
                     FTP.Code.client.DeleteFile("home/" + name);
             }
+        }
+
+        [Fact]
+        public void Code_FTP_und_DKSFTP_melden_Fehler_ohne_Statuscode()
+        {
+            // eine Adresse, zu der keine Anfrage gebaut werden kann: keine WebException, kein FTP-Statuscode
+            string adresse = "kein-ftp://127.0.0.1/";
+            string ziel = u.Pfad("Pakete/a.zip");
+
+            Code_FTP ftp = new Code_FTP();
+            ftp.setServerAdress(adresse);
+            ftp.setCreds(DownloadUmgebung.Benutzer, DownloadUmgebung.Kennwort);
+            var codes = new List<int>();
+            ftp.PaketEvent += (code, paket) => { lock (codes) codes.Add(code); };
+            ftp.downloadPaket(new Paket { _Paket = new Typ.TabelleFtpPakete { PfadFTP = "a.zip" } }, ziel, new ProgressBar());
+            Assert.True(DownloadUmgebung.Warten(() => { lock (codes) return codes.Contains(404); }, 30000));
+            Assert.Equal(new[] { 2, 1, 404 }, codes);
+
+            DKSFTP dks = new DKSFTP();
+            dks.Anmelde_Daten_setzen(adresse, DownloadUmgebung.Benutzer, DownloadUmgebung.Kennwort);
+            var dksCodes = new List<int>();
+            dks.PaketEvent += (code, paket) => { lock (dksCodes) dksCodes.Add(code); };
+            dks.Paket_runterladen(new Typ.TabelleFtpPakete { PfadFTP = "a.zip" }, ziel);
+            Assert.True(DownloadUmgebung.Warten(() => { lock (dksCodes) return dksCodes.Contains(4); }, 30000));
+            Assert.Equal(new[] { 1, 1, 4 }, dksCodes);
+        }
+
+        [Fact]
+        public void DKSFTP_laedt_Binaerdatei_unveraendert_hoch()
+        {
+            string name = "Upload_" + Guid.NewGuid().ToString("N") + ".zip";
+            string datei = Path.Combine(u.Ordner, name);
+            File.WriteAllBytes(datei, Enumerable.Range(0, 256).Select(i => (byte)i).ToArray());
+            DKSFTP dks = new DKSFTP();
+            dks.Anmelde_Daten_setzen("ftp://127.0.0.1/", DownloadUmgebung.Benutzer, DownloadUmgebung.Kennwort);
+            dks.Datei_Hochladen(datei, "home");
+
+            string server = Path.Combine(Environment.GetEnvironmentVariable("QUATEREX_FTP_ROOT") ?? "/tmp/quaterex-ftp", "home", name);
+            Assert.Equal(File.ReadAllBytes(datei), File.ReadAllBytes(server));
+            File.Delete(server);
         }
     }
 }

@@ -181,7 +181,7 @@ namespace SYVOVEL
             }
             catch (WebException ex)
             {
-                ExceptionHandler.Error_Handler(ex, ((FtpWebResponse)ex.Response).StatusDescription);
+                ExceptionHandler.Error_Handler(ex, (ex.Response as FtpWebResponse)?.StatusDescription);
             }
             catch (Exception ex)
             {
@@ -231,26 +231,27 @@ namespace SYVOVEL
                 {
                     try
                     {
-                        // Counts running workers. It is decremented in RunWorkerCompleted, and
-                        // reaching zero there signals the end of the batch.
-                        ThreadAnzahl++;
                         if (!Convert.ToBoolean(ti.settings.INI.IniReadValue("FTP", "MULTIDL", "FALSE")))
                         {
 
                             // In sequential mode a worker polls here once a second until the
                             // previous download clears ActiveDownload in its completion handler.
-                            // This serializes downloads that are started together.
-                            while (ActiveDownload)
+                            // This serializes downloads that are started together; the lock lets
+                            // only one waiting worker test and set the flag at a time.
+                            lock (this)
                             {
-                                if (cancel_all_dls)
+                                while (ActiveDownload)
                                 {
-                                    // CancelAsync only sets CancellationPending. The wait loop
-                                    // continues until ActiveDownload is cleared.
-                                    bw.CancelAsync();
+                                    if (cancel_all_dls)
+                                    {
+                                        // CancelAsync only sets CancellationPending. The wait loop
+                                        // continues until ActiveDownload is cleared.
+                                        bw.CancelAsync();
+                                    }
+                                    System.Threading.Thread.Sleep(1000);
                                 }
-                                System.Threading.Thread.Sleep(1000);
+                                ActiveDownload = true;
                             }
-                            ActiveDownload = true;
                             FortschrittsbalkenSetValue(Fortschritt, 0);
                         }
                         OnPaketEvent(2, paket);
@@ -303,12 +304,12 @@ namespace SYVOVEL
                                     // Sizes above 1000 are scaled to thousands so the percent
                                     // formula works in kilobytes. For example, a size of 50,000
                                     // with 20,000 bytes read gives (20 * 100) / 50 = 40. A size of
-                                    // 0 makes the division throw, and the inner catch logs it.
+                                    // 0 counts as 1, so the percentage only runs over 100.
                                     if (paket._Paket.GroesseZip > 1000)
                                     {
                                         unit = 1000;
                                     }
-                                    int gesamtMax = (int)paket._Paket.GroesseZip / unit;
+                                    int gesamtMax = Math.Max((int)paket._Paket.GroesseZip / unit, 1);
 
                                     //Multidl only delivers the bytes and increases the counter +1 for every file
                                     if (Fortschritt != null)
@@ -339,11 +340,13 @@ namespace SYVOVEL
                     catch (WebException ex)
                     {
                         ExceptionHandler.Error_Handler(ex, "");
-                        e.Result = Convert.ToInt16(((FtpWebResponse)ex.Response).StatusCode);
+                        // without a server reply (e.g. no connection) the result is 0, a failure
+                        e.Result = Convert.ToInt16((ex.Response as FtpWebResponse)?.StatusCode);
                     }
                     catch (Exception ex)
                     {
                         ExceptionHandler.Error_Handler(ex, "");
+                        e.Result = 1337;
                     }
                }; //end dowork
 
@@ -423,6 +426,10 @@ namespace SYVOVEL
 
                 }; //end runworkercompleted
 
+                // Counts running workers, counted here before the worker starts. It is
+                // decremented in RunWorkerCompleted, and reaching zero there signals the end of
+                // the batch.
+                ThreadAnzahl++;
                 bw.RunWorkerAsync();
 
             }
@@ -492,7 +499,7 @@ namespace SYVOVEL
                             {
                                 unit = 1000;
                             }
-                            int gesamtMax = (int)FileSize / unit;
+                            int gesamtMax = Math.Max((int)FileSize / unit, 1);
 
                             if (Fortschritt != null)
                             {
@@ -523,8 +530,8 @@ namespace SYVOVEL
             } //end try
             catch (WebException ex)
             {
-                ExceptionHandler.Error_Handler(ex, ((FtpWebResponse)ex.Response).StatusDescription);
-                return Convert.ToInt16(((FtpWebResponse)ex.Response).StatusCode);
+                ExceptionHandler.Error_Handler(ex, (ex.Response as FtpWebResponse)?.StatusDescription);
+                return ex.Response != null ? Convert.ToInt16(((FtpWebResponse)ex.Response).StatusCode) : 1337;
             }
             catch (IOException ex)
             {
@@ -638,8 +645,8 @@ namespace SYVOVEL
             }
             catch (WebException ex)
             {
-                Log.schreibe_Logdatei("Fehler Ermittlung Dateigröße: " + ((FtpWebResponse)ex.Response).StatusDescription + ex.Message, H);
-                Console.WriteLine(((FtpWebResponse)ex.Response).StatusDescription);
+                Log.schreibe_Logdatei("Fehler Ermittlung Dateigröße: " + (ex.Response as FtpWebResponse)?.StatusDescription + ex.Message, H);
+                Console.WriteLine((ex.Response as FtpWebResponse)?.StatusDescription);
                 return 0;
             }
             catch (Exception ex)

@@ -101,8 +101,8 @@ namespace SYVOVEL
             {
                 var cts = new CancellationTokenSource(10000);
 
-                var something = await client.ConnectAsync(cts.Token);
-                return something;
+                await (Task)client.ConnectAsync(cts.Token);
+                return new FtpProfile { Host = client.Host, Credentials = client.Credentials, DataConnection = client.DataConnectionType, Encoding = client.Encoding };
             }
             catch
             {
@@ -208,26 +208,26 @@ namespace SYVOVEL
                     dynamic verbindung = client;
                     try
                     {
-                        // Counts workers that have started. The completion handler decrements it
-                        // and raises event 404 once it reaches zero.
-                        ThreadAnzahl++;
-
                         if (!Convert.ToBoolean(ti.settings.INI.IniReadValue("FTP", "MULTIDL", "FALSE")))
                         {
                             // When MULTIDL is off, this wait makes downloads run one at a time:
                             // each worker sleeps in two-second steps until the running download
-                            // clears ActiveDownload in RunWorkerCompleted.
-                            while (ActiveDownload)
+                            // clears ActiveDownload in RunWorkerCompleted. The lock lets only one
+                            // waiting worker test and set the flag at a time.
+                            lock (this)
                             {
-                                if (cancel_all_dls)
+                                while (ActiveDownload)
                                 {
-                                    bw.CancelAsync();
+                                    if (cancel_all_dls)
+                                    {
+                                        bw.CancelAsync();
+                                    }
+                                    Thread.Sleep(2000);
                                 }
-                                Thread.Sleep(2000);
+                                // The flag is set only after the wait ends, and it is cleared only in
+                                // the single-download branch of the completion handler.
+                                ActiveDownload = true;
                             }
-                            // The flag is set only after the wait ends, and it is cleared only in
-                            // the single-download branch of the completion handler.
-                            ActiveDownload = true;
                         }
                         else
                         {
@@ -264,14 +264,14 @@ namespace SYVOVEL
 
                                     int divisor = 1;
                                     // For sizes of 1000 or less the divisor stays 1, so
-                                    // tatsGroesse keeps the raw size and never becomes zero for a
-                                    // positive size.
+                                    // tatsGroesse keeps the raw size; an unknown size (0) counts
+                                    // as 1, so the percentage only runs over 100.
                                     if (paket._Paket.GroesseZip >1000)
                                     {
                                         divisor = 1000;
                                     }
 
-                                    long tatsGroesse = paket._Paket.GroesseZip / divisor;
+                                    long tatsGroesse = Math.Max(paket._Paket.GroesseZip / divisor, 1);
                                     if (Fortschritt != null && Convert.ToBoolean(ti.settings.INI.IniReadValue("FTP", "MULTIDL", "FALSE")) == false)
                                     {   
                                         // Worked example: with GroesseZip 5,000,000, tatsGroesse
@@ -289,12 +289,16 @@ namespace SYVOVEL
                         catch (Exception e4)
                         {
                             ExceptionHandler.Error_Handler(e4, "");
+                            // the local file could not be written: the download failed
+                            e.Result = 1;
                         }
                         stream.Close();
                         
                         // The final server reply is read after the data stream is closed. Its code
-                        // becomes the worker result that RunWorkerCompleted parses.
-                        e.Result = verbindung.GetReply().Code;
+                        // becomes the worker result that RunWorkerCompleted parses, unless
+                        // writing the file failed.
+                        string antwort = verbindung.GetReply().Code;
+                        e.Result = e.Result ?? antwort;
                         Log.schreibe_Logdatei(filepath + " Download fertig, status: " + e.Result?.ToString(), GetType());
                     }
                     catch (WebException ex)
@@ -372,9 +376,9 @@ namespace SYVOVEL
                                 // destination, and event 0 is raised after that.
                                 OnPaketEvent(1010,paket);
 
-                                // File.Copy without overwrite throws if destinationFile2 already
-                                // exists. The temp copy is deleted only after the copy succeeds.
-                                File.Copy(destinationFile,destinationFile2);
+                                // File.Copy overwrites an older destinationFile2, as the direct
+                                // download does. The temp copy is deleted only after the copy succeeds.
+                                File.Copy(destinationFile,destinationFile2, true);
                                 File.Delete(destinationFile);
 
                                 destinationFile = destinationFile2;
@@ -409,7 +413,7 @@ namespace SYVOVEL
                             {
                                 OnPaketEvent(1010,paket);
 
-                                File.Copy(destinationFile, destinationFile2);
+                                File.Copy(destinationFile, destinationFile2, true);
                                 File.Delete(destinationFile);
                             }
                             OnPaketEvent(0, paket);
@@ -436,6 +440,10 @@ namespace SYVOVEL
                         OnPaketEvent(404, paketi);
                     }                  
                 };
+                // Counts the started workers on this thread, before the worker runs, so a download
+                // that ends early cannot bring the count to zero while others are still queued. The
+                // completion handler decrements it and raises event 404 once it reaches zero.
+                ThreadAnzahl++;
                 bw.RunWorkerAsync();
 
             }
@@ -749,20 +757,19 @@ namespace SYVOVEL
         }
 
         /// <summary>
-        /// This tests reachability by connecting with the credentials set to null and then
-        /// restoring them. The finally block always disconnects, including on success.
+        /// This tests reachability by connecting with the credentials set to null. The finally
+        /// block restores them and always disconnects, including on success.
         /// </summary>
         internal bool check_connection()
         {
+            var creds = client.Credentials;
             try
             {                
-                var creds = client.Credentials;
                 client.Credentials = null;
                 if (!client.IsConnected)
                 {
                     client.Connect();
                 }               
-                client.Credentials = creds;
                 return true;
             }
             catch (Exception error)
@@ -772,6 +779,7 @@ namespace SYVOVEL
             }
             finally
             {                
+                client.Credentials = creds;
                 client.Disconnect();
             }
         }

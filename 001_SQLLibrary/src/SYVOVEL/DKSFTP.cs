@@ -81,11 +81,9 @@ namespace SYVOVEL
             request.Credentials = new NetworkCredential(FTP_Benutzer, FTP_Benutzer_Kennwort);
             request.Method = WebRequestMethods.Ftp.UploadFile;
 
-            System.IO.StreamReader sourceStream = new System.IO.StreamReader(Datei_Pfad);
-            // The file is read as text and written again as UTF-8, so only text files reach the
+            // The file is sent byte for byte, so binary files such as zip packages reach the
             // server unchanged.
-            byte[] fileContents = Encoding.UTF8.GetBytes(sourceStream.ReadToEnd());
-            sourceStream.Close();
+            byte[] fileContents = System.IO.File.ReadAllBytes(Datei_Pfad);
             request.ContentLength = fileContents.Length;
 
             System.IO.Stream requestStream = request.GetRequestStream();
@@ -113,10 +111,12 @@ namespace SYVOVEL
             try
             {
                 string Inhalt = "";
-                System.IO.StreamWriter sw = new System.IO.StreamWriter("c:\\test.txt");
+                // the test file is written to the temp folder, which needs no rights on the drive root
+                string Testdatei = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "test.txt");
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(Testdatei);
                 sw.WriteLine(Inhalt);
                 sw.Close();
-                Datei_Hochladen("c:\\test.txt", "home");
+                Datei_Hochladen(Testdatei, "home");
 
 
                 long FileSize;
@@ -162,7 +162,7 @@ namespace SYVOVEL
             catch (WebException we)
             {
                 // Returns -1 on any failure, which callers have to handle as "size unknown".
-                Console.WriteLine(((FtpWebResponse)we.Response).StatusDescription);
+                Console.WriteLine((we.Response as FtpWebResponse)?.StatusDescription ?? we.Message);
                 return -1;
             }
             catch (Exception ex)
@@ -202,18 +202,19 @@ namespace SYVOVEL
                     {
                         try
                         {
-                            // ThreadAnzahl counts the workers that have been started; the
-                            // completion handler lowers it and raises code 4 when it reaches zero.
-                            ThreadAnzahl++;
                             // besonders bei mehreren Downloads
                             // eingeschaltet -> kann eingestellt werden
                             // bei weiteren Downloads wird eine Zeitvertzögerung erforderlich
                             // wird in dieser Schleifenform benötigt, um abbrechen zu ermöglichen!!
-                            while (ActiveDownload)
+                            // (nur ein wartender Download prüft und setzt ActiveDownload zur Zeit)
+                            lock (this)
                             {
-                                Thread.Sleep(1000);
+                                while (ActiveDownload)
+                                {
+                                    Thread.Sleep(1000);
+                                }
+                                ActiveDownload = true;
                             }
-                            ActiveDownload = true;
 
                             OnPaketEvent(1, Paket);
 
@@ -282,24 +283,27 @@ namespace SYVOVEL
                             catch (Exception ex)
                             {
                                 Console.WriteLine(ex.ToString());
+                                // die Zieldatei konnte nicht geschrieben werden: Download fehlgeschlagen
+                                e.Result = 1;
                             }
                             sr.Close();
                             response.Close();
 
-                            // The FTP status code becomes the result, and the completion handler
-                            // checks it against the 200 to 299 range.
-                            e.Result = Convert.ToInt16(response.StatusCode);
+                            // The FTP status code becomes the result, unless writing the file
+                            // failed, and the completion handler checks it against the 200 to 299 range.
+                            if (e.Result == null)
+                                e.Result = Convert.ToInt16(response.StatusCode);
                         }
                         catch (WebException we)
                         {
 
-                            // A WebException without a response throws again here, and then Result
-                            // stays null.
-                            e.Result = Convert.ToInt16(((FtpWebResponse)we.Response).StatusCode);
+                            // A WebException without a response (e.g. no connection) gives 0, a failure.
+                            e.Result = Convert.ToInt16((we.Response as FtpWebResponse)?.StatusCode);
                         }
                         catch (Exception ex)
                         {
                             Console.WriteLine(ex.ToString());
+                            e.Result = 1;
                         }
                         finally
                         {
@@ -338,8 +342,8 @@ namespace SYVOVEL
                     bw.RunWorkerCompleted +=new System.ComponentModel.RunWorkerCompletedEventHandler(
                         delegate(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
                         {
-                            // When Result is null (an unexpected exception), no event is raised
-                            // and ThreadAnzahl is never lowered, so code 4 never arrives.
+                            // Every way out of the worker sets Result, so each download raises its
+                            // event and lowers ThreadAnzahl.
                             if (e.Result != null)
                             {
                                 int returncode = Int32.Parse(e.Result.ToString());
@@ -367,6 +371,9 @@ namespace SYVOVEL
                             }
                         });
 
+                    // ThreadAnzahl counts the workers that have been started, counted here before the
+                    // worker runs; the completion handler lowers it and raises code 4 when it reaches zero.
+                    ThreadAnzahl++;
                     bw.RunWorkerAsync();
                 }
                 catch (WebException we)

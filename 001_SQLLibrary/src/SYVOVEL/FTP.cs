@@ -188,8 +188,9 @@ namespace SYVOVEL
                     ti.Const.log = Path.Combine(LocalPath, "QUATEREX-FTP.log");
                 ti.Const.con_log = ti.settings.INI.IniReadValue("FTP", "log2", Path.Combine(LocalPath, "QUATEREX-FTP_connection.log"));
                 // The connection log stays open in append mode for the whole run and feeds
-                // FluentFTP's trace output. Its folder is not checked the way the main log's
-                // folder is.
+                // FluentFTP's trace output. Its folder falls back like the main log's folder.
+                if (!Directory.Exists(Path.GetDirectoryName(ti.Const.con_log)))
+                    ti.Const.con_log = Path.Combine(LocalPath, "QUATEREX-FTP_connection.log");
                 ti.settings.logstream = new FileStream(ti.Const.con_log, FileMode.Append);
                 FtpTrace.AddListener(new TextWriterTraceListener(ti.settings.logstream));
                 string title = ti.Const.title;
@@ -221,13 +222,14 @@ namespace SYVOVEL
                 Log.schreibe_Logdatei("Prüfe FTP_Server einstellung", null);
                 // Outdated server addresses are replaced without asking, and the new value is
                 // saved at once.
-                if (ti.settings.FTP_Server.Contains("203.0.113.90") || ti.settings.FTP_Server.Contains("ftp.legacy.example"))
+                // A missing entry (null) is left to the check of the configuration parameters below.
+                if (ti.settings.FTP_Server != null && (ti.settings.FTP_Server.Contains("203.0.113.90") || ti.settings.FTP_Server.Contains("ftp.legacy.example")))
                 {
                     Log.schreibe_Logdatei("FTP_Server hat eine Alte Adresse -> Zu packages.example ändern", null);
                     ti.settings.FTP_Server = "packages.example";
                     ti.settings.INI.IniWriteValue("FTP", "FTP_Server", ti.settings.FTP_Server);
                 }
-                else if (ti.settings.FTP_Server != "packages.example" && !ti.settings.FTP_Unknown_Server_Info_Accepted)
+                else if (ti.settings.FTP_Server != null && ti.settings.FTP_Server != "packages.example" && !ti.settings.FTP_Unknown_Server_Info_Accepted)
                 {
                     Log.schreibe_Logdatei("FTP_Server hat eine unbekannte Adresse -> Kunde wird informiert", null);
                     DialogResult result = msgx.Show("Der in der Konfiguration eingetragene Server \"" + ti.settings.FTP_Server +
@@ -264,8 +266,7 @@ namespace SYVOVEL
 
                 Log.schreibe_Logdatei("Prüfe Konfigurations Parameter...", null);
                 Splashscreen.set_splash_text("Prüfe Konfigurations Parameter...");
-                // Only the settings checked here are required to start. Default_PW is checked for
-                // null here, but for "" in the error listing below.
+                // Only the settings checked here are required to start.
                 if (ti.settings.FTP_DB_Filepath != null && ti.settings.FTP_Server != null && ti.settings.TestPath1 != null && ti.settings.Default_User != null && ti.settings.Default_PW != null && ti.settings.TestPath2 != null)
                 {
                     /* Lokaler Speicherort */
@@ -383,9 +384,8 @@ namespace SYVOVEL
                     if (ti.settings.Default_User == null)
                         Fehlermeldung += " - Standard-Nutzer (default-user)" + Environment.NewLine;
 
-                    // This condition checks for an empty password, but the start condition above
-                    // checks for null, so a null password is not listed here.
-                    if (ti.settings.Default_PW == "")
+                    // A missing (null) or empty password is listed.
+                    if (string.IsNullOrEmpty(ti.settings.Default_PW))
                         Fehlermeldung += " - Standard-Passwort (default-pw)" + Environment.NewLine;
 
                     msgx.Show(Fehlermeldung, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -477,9 +477,8 @@ namespace SYVOVEL
 
             ti.settings.FTP_DB_Filepath = ti.settings.INI.IniReadValue("FTP", "FTP_DB_Filepath", null);
             bool.TryParse(ti.settings.INI.IniReadValue("FTP", "FTP_DB_DL_Always", "false"), out ti.settings.FTP_DB_DL_Always);
-            // When FTP_DB_DL_PW is missing, the already decrypted Default_PW is passed through
-            // Decrypt a second time.
-            ti.settings.FTP_DB_DL_PW = DRANODORCrypt.Decrypt(ti.settings.INI.IniReadValue("FTP", "FTP_DB_DL_PW", ti.settings.Default_PW));
+            // When FTP_DB_DL_PW is missing, the already decrypted Default_PW is taken as it is.
+            ti.settings.FTP_DB_DL_PW = DRANODORCrypt.Decrypt(ti.settings.INI.IniReadValue("FTP", "FTP_DB_DL_PW", null)) ?? ti.settings.Default_PW;
             ti.settings.FTP_DB_DL_User = ti.settings.INI.IniReadValue("FTP", "FTP_DB_DL_User", ti.settings.Default_User);
 
             ti.settings.TestPath1 = ti.settings.INI.IniReadValue("FTP", "TestPath1", null);

@@ -182,7 +182,9 @@ namespace SYVOVEL._03Zusatzklassen
             int[] rueckgabe = new int[3]; 
             var request = WebRequest.Create("http://www.vendor.example");
             
-            HttpWebResponse response = (HttpWebResponse) request.GetResponse();
+            HttpWebResponse response = null;
+            // ein nicht erreichbarer Server lässt response leer: check_update meldet ihn im Log
+            try { response = (HttpWebResponse) request.GetResponse(); } catch (WebException) { }
             if (response != null && response.StatusCode == HttpStatusCode.OK)
             {
                 WebClient wc = new WebClient();

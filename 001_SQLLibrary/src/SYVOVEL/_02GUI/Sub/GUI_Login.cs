@@ -112,8 +112,8 @@ namespace SYVOVEL._02GUI.Sub
             if (!WP.IsBypassed(uri))
             {
                 var Proxy_url_builder = WP.GetProxy(uri);
-                var Proxy_IP = Proxy_url_builder.AbsoluteUri.ToString().Split(':')[1].Replace("/", "");
-                var Proxy_PORT = Proxy_url_builder.AbsoluteUri.ToString().Split(':')[2].Replace("/", "");
+                var Proxy_IP = Proxy_url_builder.Host;
+                var Proxy_PORT = Proxy_url_builder.Port.ToString();
                 Console.WriteLine("Proxy: {0}, Port: {1}", Proxy_IP, Proxy_PORT);
 
                 return new[] {Proxy_IP, Proxy_PORT};
