@@ -21,14 +21,19 @@ namespace PrireVia
                 if (procByName.Length > 0)
                 {
                     WriteToLog("Found Process (-> Stop Process)");
-                    // CloseMainWindow only posts a close request and returns without waiting. The
-                    // process may still hold the exe when UpdateSYVOVEL moves it, and then the move
-                    // throws and falls into the catch below.
-                    procByName[0].CloseMainWindow();
+                    // CloseMainWindow only posts a close request and returns without waiting. Once
+                    // it is posted, the folder is read while the process still runs, and the exe is
+                    // moved only after the process has ended and released it.
+                    bool closeRequested = procByName[0].CloseMainWindow();
                     // MainModule can throw when this process cannot read the target's modules, for
                     // example across 32/64-bit, and the search then carries on with the next
                     // location.
-                    UpdateSYVOVEL(Path.GetDirectoryName(procByName[0].MainModule.FileName));
+                    string syvoVelInstallLocationFolderPath = Path.GetDirectoryName(procByName[0].MainModule.FileName);
+                    if (closeRequested)
+                    {
+                        procByName[0].WaitForExit();
+                    }
+                    UpdateSYVOVEL(syvoVelInstallLocationFolderPath);
                     return;
                 }
             }
@@ -83,16 +88,20 @@ namespace PrireVia
                     MessageBoxOptions.DefaultDesktopOnly) == DialogResult.Yes)
                     {
                         WriteToLog("Updating all found QUATEREX-FTP.exe");
+                        bool allUpdated = true;
                         foreach (string installationAbsoluteFilePath in result)
                         {
                             WriteToLog("Updating " + installationAbsoluteFilePath);
                             // The change log prompt is suppressed per install and shown once after
                             // the loop.
-                            UpdateSYVOVEL(Path.GetDirectoryName(installationAbsoluteFilePath), false);
+                            allUpdated &= UpdateSYVOVEL(Path.GetDirectoryName(installationAbsoluteFilePath), false);
                         }
-                        // This prompt says the update succeeded even if a single install was
-                        // refused or left early inside UpdateSYVOVEL.
-                        AskToDisplayChangeLog();
+                        // The success prompt comes only if no install was refused or left early
+                        // inside UpdateSYVOVEL; each refusal has shown its own error.
+                        if (allUpdated)
+                        {
+                            AskToDisplayChangeLog();
+                        }
                         WriteToLog("Done updating all");
                         return;
 
@@ -202,7 +211,7 @@ namespace PrireVia
             return Environment.GetEnvironmentVariable("ProgramFiles");
         }
 
-        private static void UpdateSYVOVEL(string syvoVelInstallLocationFolderPath, bool askForChangeLogAfter = true)
+        private static bool UpdateSYVOVEL(string syvoVelInstallLocationFolderPath, bool askForChangeLogAfter = true)
         {
             string syvoVelInstallLocationFileExeName = Path.Combine(syvoVelInstallLocationFolderPath, "QUATEREX-FTP.exe");
             WriteToLog("Updating QUATEREX-FTP " + syvoVelInstallLocationFileExeName);
@@ -217,13 +226,13 @@ namespace PrireVia
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation,
                     MessageBoxDefaultButton.Button1,MessageBoxOptions.DefaultDesktopOnly);
-                return;
+                return false;
             }
             string[] preVersionParts = preVersion.Split('.');
-            // Compares only major and minor, so "1.1.9" is refused and "1.2.0" passes. Because of
-            // the <= 1 test, "0.5" is refused but "2.0" and "2.1" pass. A version with no dot
-            // throws IndexOutOfRangeException, and a non-numeric part throws FormatException.
-            if (int.Parse(preVersionParts[0]) <= 1 && int.Parse(preVersionParts[1]) < 2)
+            // Compares only major and minor, so "1.1.9" and "0.5" are refused while "1.2.0", "2.0"
+            // and "2.1" pass. A version with no dot throws IndexOutOfRangeException, and a
+            // non-numeric part throws FormatException.
+            if (int.Parse(preVersionParts[0]) < 1 || int.Parse(preVersionParts[0]) == 1 && int.Parse(preVersionParts[1]) < 2)
             {
                 WriteToLog("Error: could not update below version 1.2.x " + syvoVelInstallLocationFileExeName);
                 MessageBox.Show("QUATEREX-FTP.exe (" + syvoVelInstallLocationFileExeName + ") kann nicht aktualisiert werden. Der QUATEREX-FTP muss zum Aktualisieren mindestens die Version 1.2.x haben.",
@@ -231,7 +240,7 @@ namespace PrireVia
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation,
                     MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-                return;
+                return false;
             }
 
             WriteToLog("Clearing old duplicate backups");
@@ -260,6 +269,7 @@ namespace PrireVia
             
 
             WriteToLog("QUATEREX-FTP Update was executed sucessfully");
+            return true;
         }
 
         private static void AskToDisplayChangeLog()

@@ -90,6 +90,20 @@ namespace Tests.GarlaBex
         }
 
         [Fact]
+        public void Progressbar2_PartialRepaint_FillsByControlWidth()
+        {
+            using (var bar = new IXRORA_Progressbar2 { Size = new Size(204, 20), Value = 50 })
+            using (var bild = new Bitmap(204, 20))
+            using (Graphics g = Graphics.FromImage(bild))
+            {
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(bar, new object[] { new PaintEventArgs(g, new Rectangle(0, 0, 20, 20)) });
+                Assert.Equal(IXRORA.Colors.Default.bluesteel.ToArgb(), bild.GetPixel(90, 10).ToArgb());
+                Assert.NotEqual(IXRORA.Colors.Default.bluesteel.ToArgb(), bild.GetPixel(110, 10).ToArgb());
+            }
+        }
+
+        [Fact]
         public void CloseButton_ClosesWindow()
         {
             var f = Zeigen<IXRORA_Form_LowFix_WithBorder>();

@@ -137,11 +137,13 @@ public class Benutzer : MarshalByRefObject
             Assert.Equal(new[] { "QUATEREX-FTP Update|Der QUATEREX-FTP wurde erfolgreich aktualisiert und kann nun verwendet werden! Change-Log anzeigen?" }, meldungen);
         }
 
-        [Fact]
-        public void InstallOlderThan1_2_IsRefusedAndLeft()
+        [Theory]
+        [InlineData("1.1.0.0")]
+        [InlineData("0.5.0.0")]
+        public void InstallOlderThan1_2_IsRefusedAndLeft(string version)
         {
             string ordner = Path.Combine(temp, "Programm");
-            byte[] alt = Installieren(ordner, "1.1.0.0");
+            byte[] alt = Installieren(ordner, version);
             string exe = Path.Combine(ordner, "QUATEREX-FTP.exe");
 
             string[] meldungen = Starten(ordner, Path.Combine(temp, "Programme"), "OK");

@@ -450,6 +450,7 @@ namespace GarlaBex
     {
         public IXRORA_Label12_Bold_BlueWhite()
         {
+            this.Font = IXRORA.Fonts.Set.Label12_Bold;
             this.BackColor = IXRORA.Colors.Set.Label_Back_White;
             this.ForeColor = IXRORA.Colors.Set.Label_Fore_Blue;
         }

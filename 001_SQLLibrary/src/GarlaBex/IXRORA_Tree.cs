@@ -78,17 +78,17 @@ namespace GarlaBex
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Rectangle rect = e.ClipRectangle;
-            // Scales the clip width by Value/Maximum and leaves a 2-pixel inset on each side, e.g.
-            // width 204 at 50 of 100 gives 98. A Maximum of zero divides by zero in floating point
-            // and the int cast then yields an undefined width.
+            Rectangle rect = ClientRectangle;
+            // Scales the control width by Value/Maximum and leaves a 2-pixel inset on each side,
+            // e.g. width 204 at 50 of 100 gives 98. A Maximum of zero divides by zero in floating
+            // point and the int cast then yields an undefined width.
             rect.Width = (int)(rect.Width * (Value / (double)Maximum)) - 4;
 
             if (ProgressBarRenderer.IsSupported)
             {
                 // The themed track is drawn first so the fill below paints over it; where visual
                 // styles are off, only the fill is drawn.
-                ProgressBarRenderer.DrawHorizontalBar(e.Graphics, e.ClipRectangle);
+                ProgressBarRenderer.DrawHorizontalBar(e.Graphics, ClientRectangle);
             }
 
             // Shrinks the fill by 4 so it sits inside the 2-pixel inset at the top and bottom,
@@ -100,6 +100,7 @@ namespace GarlaBex
             Brush brush  = new SolidBrush(color);
 
             e.Graphics.FillRectangle(brush, 2, 2, rect.Width, rect.Height);
+            brush.Dispose();
         }
     }
 
@@ -136,7 +137,8 @@ namespace GarlaBex
                 // The highlight starts 3 pixels left of the text and has a fixed width of 200,
                 // independent of the text length.
                 Rectangle rect = new Rectangle((e.Node.Bounds.X - 3), e.Node.Bounds.Y, 200, e.Node.Bounds.Height);
-                e.Graphics.FillRectangle(new SolidBrush(IXRORA.Colors.Default.bluesteel_light), rect);
+                using (SolidBrush brush = new SolidBrush(IXRORA.Colors.Default.bluesteel_light))
+                    e.Graphics.FillRectangle(brush, rect);
 
                 // Passing the back colour fills the text cell, so the text sits on the same colour
                 // as the highlight band.
