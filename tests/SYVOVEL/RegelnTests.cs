@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using SYVOVEL;
+using SYVOVEL._03Zusatzklassen;
 using Xunit;
 
 namespace Tests.SYVOVEL
@@ -148,6 +149,25 @@ namespace Tests.SYVOVEL
             Assert.Contains("DRANODOR.Library 1.0.0", bibliotheken);
             Assert.Contains("IXRORA 1.0.0", bibliotheken);
             Assert.Contains("QUATEREX 1.0.0", bibliotheken);
+        }
+
+        [Theory]
+        [InlineData("1.1.100", "1.2.0", false)]
+        [InlineData("1.10.0", "2.0.0", false)]
+        [InlineData("1.2.0", "1.1.99", true)]
+        public void Bibliotheksversion_wird_Teil_fuer_Teil_verglichen(string ist, string soll, bool genuegt)
+        {
+            MethodInfo check = typeof(Check_DLL).GetMethod("Check", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.Equal(genuegt, check.Invoke(null, new object[] { ist, soll }));
+        }
+
+        [Theory]
+        [InlineData(1, 0, 5, 0, "1.0.5")]
+        [InlineData(2, 3, 0, 4, "2.3.0.4")]
+        [InlineData(1, 2, 0, 0, "1.2")]
+        public void Softwareversion_zeigt_Nullen_vor_gesetzten_Teilen(int major, int minor, int build, int revision, string anzeige)
+        {
+            Assert.Equal(anzeige, new sw_version { major = major, minor = minor, build = build, revision = revision }.display_version());
         }
 
         [Fact]

@@ -31,10 +31,9 @@ namespace SYVOVEL
         }
 
         /// <summary>
-        /// Compares "major.minor.build" strings as weighted sums. For example, "1.1.15" becomes
-        /// 1000 + 100 + 15 = 1115. Only the first three parts count. A minor or build of 100 or
-        /// more spills into the next weight. Fewer than three parts, or a part that is not a
-        /// number, returns false.
+        /// Compares "major.minor.build" strings part by part. For example, "1.1.15" is newer than
+        /// "1.1.9" and older than "1.2.0". Only the first three parts count. Fewer than three
+        /// parts, or a part that is not a number, returns false.
         /// </summary>
         private static bool Check(string verIxrora, string verSoll)
         {
@@ -42,8 +41,8 @@ namespace SYVOVEL
             {
                 string[] sIxrora = verIxrora.Split('.');
                 string[] sSoll = verSoll.Split('.');
-                int iIxrora = 1000 * Convert.ToInt32(sIxrora[0]) + 100 * Convert.ToInt32(sIxrora[1]) + Convert.ToInt32(sIxrora[2]);
-                int iSoll = 1000 * Convert.ToInt32(sSoll[0]) + 100 * Convert.ToInt32(sSoll[1]) + Convert.ToInt32(sSoll[2]);
+                Version iIxrora = new Version(Convert.ToInt32(sIxrora[0]), Convert.ToInt32(sIxrora[1]), Convert.ToInt32(sIxrora[2]));
+                Version iSoll = new Version(Convert.ToInt32(sSoll[0]), Convert.ToInt32(sSoll[1]), Convert.ToInt32(sSoll[2]));
                 // The installed version passes when it is equal to or newer than the required one.
                 // It fails only when it is older.
                 if (iIxrora < iSoll) { return false; }

@@ -14,8 +14,8 @@ namespace SYVOVEL._03Zusatzklassen
         public string display_version()
         {
             string version = major.ToString();
-            if (minor != 0) { version += "." + minor.ToString(); }
-            if (build != 0) { version += "." + build.ToString(); }
+            if (minor != 0 || build != 0 || revision != 0) { version += "." + minor.ToString(); }
+            if (build != 0 || revision != 0) { version += "." + build.ToString(); }
             if (revision != 0) { version += "." + revision.ToString(); }
 
             return version;
