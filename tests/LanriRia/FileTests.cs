@@ -79,5 +79,19 @@ namespace Tests.LanriRia
             }
             finally { Thread.CurrentThread.CurrentCulture = alt; }
         }
+
+        [Fact]
+        public void BackupNames_SlashDateStaysInName()
+        {
+            CultureInfo alt = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                string name = DRANODOR_File.MakeBackupName("/daten/log.txt");
+                Assert.Equal(name, System.IO.Path.GetFileName(name));
+                Assert.Equal("/daten", System.IO.Path.GetDirectoryName(DRANODOR_File.MakeBackupDirectory("/daten/out")));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = alt; }
+        }
     }
 }

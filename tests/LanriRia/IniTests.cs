@@ -40,6 +40,13 @@ namespace Tests.LanriRia
         }
 
         [Fact]
+        public void IniFile_ReadSections_NoHeaderGivesEmptyList()
+        {
+            System.IO.File.WriteAllText(File("leer.ini"), "x=1\r\n");
+            Assert.Empty(new DRANODORIniFile(File("leer.ini")).IniReadSections());
+        }
+
+        [Fact]
         public void IniFile_ReadKeys_GrowsBufferForLongSections()
         {
             var sb = new StringBuilder("[Viele]\r\n");
@@ -82,6 +89,14 @@ namespace Tests.LanriRia
             var gelesen = new DRANODORIniParser(File("q.ini"));
             Assert.Equal("8", gelesen.GetValue("PACKET", "ID", ""));
             Assert.Equal("1.2", gelesen.GetValue("PACKET", "VERSION", ""));
+        }
+
+        [Fact]
+        public void IniParser_FromText_RepeatedEmptyKeyKeepsFollowingLines()
+        {
+            var parser = new DRANODORIniParser(new StringReader("[PACKET]\nName=\nName=Tool\n[Mehr]\nID=7\n"));
+            Assert.Equal("Tool", parser.GetValue("PACKET", "Name", ""));
+            Assert.Equal("7", parser.GetValue("MEHR", "ID", ""));
         }
 
         [Fact]

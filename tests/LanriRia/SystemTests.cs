@@ -31,7 +31,7 @@ namespace Tests.LanriRia
                 string mac = null, keine = "unverändert";
                 Assert.True(DRANODORNetzwerk.Get_MacAddress("127.0.0.1", ref mac));
                 Assert.Equal("02-fc-00-0a-0b-05", mac);
-                Assert.True(DRANODORNetzwerk.Get_MacAddress("127.0.0.9", ref keine));
+                Assert.False(DRANODORNetzwerk.Get_MacAddress("127.0.0.9", ref keine));
                 Assert.Equal("unverändert", keine);
                 Assert.False(DRANODORNetzwerk.Get_MacAddress("kein-ip", ref keine));
             }
@@ -54,6 +54,12 @@ namespace Tests.LanriRia
         }
 
         [Fact]
+        public void Msi_WithoutVersionMatchesNone()
+        {
+            Assert.False(DranodorMSI.Check_ProduktVersion(File("fehlt.msi"), new System.Collections.Generic.List<string> { "1.0.0" }));
+        }
+
+        [Fact]
         public void Registry_SetAndReadValue()
         {
             const string key = @"SOFTWARE\DRANODOR_Test";
@@ -66,6 +72,7 @@ namespace Tests.LanriRia
                 Assert.Equal("/opt/quaterex", DranodorRegistry.GetValue_HKLM(key, "Pfad"));
                 Assert.Equal("", DranodorRegistry.GetValue_HKLM(key, "fehlt"));
                 Assert.Equal("", DranodorRegistry.GetValue_HKLM(key + @"\fehlt", "Pfad"));
+                Assert.ThrowsAny<Exception>(() => DranodorRegistry.SetValue_HKLM(key + @"\fehlt", "Pfad", "x"));
             }
             finally { basis.DeleteSubKeyTree(key); }
         }

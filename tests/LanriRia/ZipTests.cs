@@ -39,6 +39,22 @@ namespace Tests.LanriRia
         }
 
         [Fact]
+        public void ZipFolder_RelativeFolderWithFilter_SubfoldersRelativeAndFiltered()
+        {
+            MakeZip();
+            System.IO.File.WriteAllText(File("quelle/sub/sub.ini"), "[A]");
+            string alt = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Path);
+            try { DKSzipFile.ZipFolder("quelle", "nur-ini.zip", 4096, 9, null, ".ini"); }
+            finally { Directory.SetCurrentDirectory(alt); }
+
+            DKSzipFile.ExtractToFolder(File("nur-ini.zip"), File("ziel"));
+
+            Assert.True(System.IO.File.Exists(File("ziel/sub/sub.ini")));
+            Assert.False(System.IO.File.Exists(File("ziel/sub/liesmich.txt")));
+        }
+
+        [Fact]
         public void SevenZip_UpdateThenGetFile()
         {
             string zip = MakeZip();

@@ -5,7 +5,7 @@ namespace LanriRia
         public static string Version()
         {
             string ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string ret = ver.Substring(0, ver.Length -2); // letze zwei Ziffern weg (build) - für den Anwender relevant
+            string ret = ver.Substring(0, ver.LastIndexOf('.')); // letzten Teil weg (revision) - für den Anwender relevant
             return ret;
         } // func
 

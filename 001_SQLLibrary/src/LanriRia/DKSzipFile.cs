@@ -121,10 +121,11 @@ namespace LanriRia
     /// false if the file is had not been found, the zipfile was not acessable or another error</returns>
     public static bool extractFileOfZipfile(string destDirectory, string zipFileName, string searchFileName)
     {
+      FileStream fileStreamIn = null, fileStreamOut = null;
       try
       {
         var extractSuccessful = false;
-        var fileStreamIn = new FileStream(zipFileName, FileMode.Open);
+        fileStreamIn = new FileStream(zipFileName, FileMode.Open);
         var zipInStream = new ZipInputStream(fileStreamIn);
         ZipEntry entry;
         while ((entry = zipInStream.GetNextEntry()) != null)
@@ -136,7 +137,7 @@ namespace LanriRia
           if (justFileName != searchFileName) continue;
           extractSuccessful = true;
 
-          var fileStreamOut = File.Create(Path.Combine(destDirectory, justFileName));
+          fileStreamOut = File.Create(Path.Combine(destDirectory, justFileName));
           var buffer = new byte[1048576];
           int n;
           while ((n = zipInStream.Read(buffer, 0, buffer.Length)) > 0)
@@ -152,7 +153,9 @@ namespace LanriRia
       catch (Exception ex)
       {
         // Errors are shown in a dialog as well as returned as false, so this must run on a thread
-        // that may show UI.
+        // that may show UI. The streams are closed first so no file stays locked.
+        if (fileStreamOut != null) fileStreamOut.Close();
+        if (fileStreamIn != null) fileStreamIn.Close();
         MessageBox.Show(ex.Message, "Fehler");
         return false;
       }
@@ -313,9 +316,9 @@ namespace LanriRia
 
             for (int i = 0; i < Dir.Length; i++)
             {
-                // Subfolders are called without the extension list, so the filter applies only to
-                // files directly in the top folder.
-                AddFilesFromFolder(baseFolderName, Dir[i].FullName, zipOutputStream, blockSize);
+                // Subfolders are named below folderName, as the base folder is, so its part can be
+                // removed from their path; the extension list applies to them as well.
+                AddFilesFromFolder(baseFolderName, Path.Combine(folderName, Dir[i].Name), zipOutputStream, blockSize, extensionsToInclude);
             }
         }
 

@@ -158,7 +158,8 @@ namespace LanriRia
                 }
             }
 
-            string[] list = SectionName.Split(',');
+            // Without any section header the list stays empty.
+            string[] list = SectionName == null ? new string[0] : SectionName.Split(',');
 
             return list;
         }

@@ -145,8 +145,8 @@ namespace LanriRia
         /// Eine geöffnete INI Datei</param>
         public DRANODORIniParser(StringReader iniFile)
         {
-            // No file path is kept here, so SaveSettings needs an explicit path. Any exception
-            // ends parsing silently, and entries read so far stay.
+            // No file path is kept here, so SaveSettings needs an explicit path. An exception
+            // leaves the constructor, as with the file constructor.
             string strLine = null;
             string currentSection = null;
             string[] keyPair = null;
@@ -198,10 +198,10 @@ namespace LanriRia
                             //key doppelt vorhanden
                             string val = GetValue(key.Section, key.Key, "");
                             // A key that already holds a non-empty value is skipped, so its first
-                            // value wins.
+                            // value wins; one held with an empty value takes the new one.
                             if (val == "")
                             {
-                                hashTable.Add(key, tmp);
+                                hashTable[key] = tmp;
                                 age = age + 1;
                             }
                         }
@@ -210,8 +210,9 @@ namespace LanriRia
                     strLine = iniFile.ReadLine();
                 }
             }
-            catch
+            catch (Exception exp)
             {
+                throw exp;
             }
             finally
             {
@@ -465,9 +466,8 @@ namespace LanriRia
             //speichern...
             try
             {
-                // Overwrites the whole file. StreamWriter writes UTF-8 without a byte order mark,
-                // while the constructor reads with Encoding.Default.
-                TextWriter tw = new StreamWriter(filePath);
+                // Overwrites the whole file, in Encoding.Default as the constructor reads it.
+                TextWriter tw = new StreamWriter(filePath, false, System.Text.Encoding.Default);
                 tw.Write(tmp);
                 tw.Close();
             }

@@ -61,14 +61,14 @@ namespace LanriRia
                 Process.Start();
                 string strOutput = Process.StandardOutput.ReadToEnd();
                 string[] substrings = strOutput.Split('-');
-                if (substrings.Length >= 8)
+                if (substrings.Length >= 9)
                 {
                     macAddress = substrings[3].Substring(Math.Max(0, substrings[3].Length - 2))
                              + "-" + substrings[4] + "-" + substrings[5] + "-" + substrings[6]
                              + "-" + substrings[7] + "-" + substrings[8].Substring(0, 2);
                     strMAC = macAddress;
                 }
-                return true;
+                return macAddress != string.Empty;
             }
             catch
             {

@@ -812,8 +812,8 @@ namespace LanriRia
             string name = Path.GetFileNameWithoutExtension(datei);
             string ext = Path.GetExtension(datei);
             // ToShortDateString follows the current culture, so separators and order vary. A
-            // culture using '/' puts a path separator into the name.
-            string datum = jetztzeit.ToShortDateString();
+            // culture's '/' becomes '.', so no path separator gets into the name.
+            string datum = jetztzeit.ToShortDateString().Replace('/', '.');
 
             string h = Convert.ToString(jetztzeit.Hour);
             string m = Convert.ToString(jetztzeit.Minute);
@@ -835,7 +835,7 @@ namespace LanriRia
             // gives "C:\out_<date>_14h30.0".
             DateTime jetztzeit = DateTime.Now;
 
-            string datum = jetztzeit.ToShortDateString();
+            string datum = jetztzeit.ToShortDateString().Replace('/', '.');
 
             string h = Convert.ToString(jetztzeit.Hour);
             string m = Convert.ToString(jetztzeit.Minute);

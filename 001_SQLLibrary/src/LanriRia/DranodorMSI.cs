@@ -16,7 +16,7 @@ namespace LanriRia
             {
                 string ver = Get_ProduktVersion(path);
                 string x = versionen.Find(p => p == ver);
-                if (ver == x)
+                if (ver != null && ver == x)
                     return true;
                 return false;
             }

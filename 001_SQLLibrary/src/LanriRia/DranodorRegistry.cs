@@ -106,6 +106,7 @@ namespace LanriRia
             }
             catch(Exception ex) { 
                 string s = ex.Message; 
+                throw;
             }
         }
     }

@@ -990,7 +990,7 @@ namespace MibeNor
             // built into a library, the version and name are the library's, not the starting
             // executable's.
             string ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string ret = ver.Substring(0, ver.Length -2); // letze zwei Ziffern weg (build) - für den Anwender relevant
+            string ret = ver.Substring(0, ver.LastIndexOf('.')); // letzten Teil weg (revision) - für den Anwender relevant
             return ret;
         } // func
 

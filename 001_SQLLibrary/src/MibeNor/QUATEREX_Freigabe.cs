@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 using LanriRia;
 
 namespace MibeNor
@@ -78,8 +79,8 @@ namespace MibeNor
         {
             Process p = new Process();
             p.StartInfo.FileName = "net";
-            // With "*", net removes every connection.
-            p.StartInfo.Arguments = string.Format("use {0} /delete", QuoteArgument(lw));
+            // With "*", net removes every connection; /y answers its question whether to go on.
+            p.StartInfo.Arguments = string.Format("use {0} /delete{1}", QuoteArgument(lw), lw == "*" ? " /y" : "");
             p.StartInfo.UseShellExecute = true;
             p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             p.Start();
@@ -113,8 +114,10 @@ namespace MibeNor
             {
                 return value;
             }
-            // Null is sent as "". Embedded quotes are escaped, so ab"c becomes "ab\"c".
-            return "\"" + value.Replace("\"", "\\\"") + "\"";
+            // Null is sent as "". Embedded quotes are escaped, so ab"c becomes "ab\"c", and
+            // backslashes before a quote or at the end are doubled, so C:\x\ becomes "C:\x\\".
+            value = Regex.Replace(value, @"(\\*)""", "$1$1\\\"");
+            return "\"" + Regex.Replace(value, @"(\\+)$", "$1$1") + "\"";
         }
     }
 }
