@@ -45,25 +45,34 @@ namespace Tests.SYVOVEL
             Assert.False(tools.inilesen());
         }
 
+        /// <summary>
+        /// Startet eine Kopie von QUATEREX-FTP.exe im Ordner app mit der gegebenen QUATEREX.ini, ohne
+        /// Startparameter, als eigenes Programm.
+        /// </summary>
+        private static Process Starten(string app, string quaterexIni)
+        {
+            string bin = Path.GetDirectoryName(typeof(FTP).Assembly.Location);
+            File.Copy(Path.Combine(bin, "QUATEREX-FTP.exe"), Path.Combine(app, "QUATEREX-FTP.exe"));
+            File.WriteAllText(Path.Combine(app, "QUATEREX.ini"), quaterexIni);
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "QUATEREX-FTP.exe") + "\"") { UseShellExecute = false, WorkingDirectory = app };
+            start.EnvironmentVariables["MONO_PATH"] = bin;
+            start.EnvironmentVariables["LD_LIBRARY_PATH"] = bin;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(start);
+        }
+
         [Fact]
         public void Start_uebernimmt_FTP_ini_und_ersetzt_alte_Serveradresse()
         {
             string app = Path.Combine(u.Ordner, "app");
             Directory.CreateDirectory(app);
-            string bin = Path.GetDirectoryName(typeof(FTP).Assembly.Location);
-            File.Copy(Path.Combine(bin, "QUATEREX-FTP.exe"), Path.Combine(app, "QUATEREX-FTP.exe"));
-            // QUATEREX.ini ohne FTP-Einträge: nur die Logdateien
-            File.WriteAllText(Path.Combine(app, "QUATEREX.ini"), "[FTP]\nlog=" + Path.Combine(app, "a.log") + "\nlog2=" + Path.Combine(app, "b.log") + "\n");
             File.WriteAllText(Path.Combine(app, "FTP.ini"), "[FTP]\nDefault_User=kunde\nDefault_PW=quaterex\nFTP_Server=203.0.113.90\n" +
                 "FTP_DB_Filepath=" + SyvovelUmgebung.Katalog + "\nTestPath1=a.txt\nTestPath2=b.txt\nauto_update=False\n");
 
-            // ohne Startparameter endet der Start mit einer Fehlermeldung, die das Programm offen hält
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "QUATEREX-FTP.exe") + "\"") { UseShellExecute = false, WorkingDirectory = app };
-            start.EnvironmentVariables["MONO_PATH"] = bin;
-            start.EnvironmentVariables["LD_LIBRARY_PATH"] = bin;
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
             DRANODORIniFile ini = new DRANODORIniFile(Path.Combine(app, "QUATEREX.ini"));
-            using (Process programm = Process.Start(start))
+            // QUATEREX.ini ohne FTP-Einträge: nur die Logdateien;
+            // ohne Startparameter endet der Start mit einer Fehlermeldung, die das Programm offen hält
+            using (Process programm = Starten(app, "[FTP]\nlog=" + Path.Combine(app, "a.log") + "\nlog2=" + Path.Combine(app, "b.log") + "\n"))
             {
                 bool fertig = SyvovelUmgebung.Warten(() => ini.IniReadValue("FTP", "FTP_Server", "") == "packages.example" || programm.HasExited, 60000);
                 if (!programm.HasExited)
@@ -85,17 +94,9 @@ namespace Tests.SYVOVEL
         {
             string app = Path.Combine(u.Ordner, "app");
             Directory.CreateDirectory(app);
-            string bin = Path.GetDirectoryName(typeof(FTP).Assembly.Location);
-            File.Copy(Path.Combine(bin, "QUATEREX-FTP.exe"), Path.Combine(app, "QUATEREX-FTP.exe"));
             string log = Path.Combine(app, "a.log");
-            File.WriteAllText(Path.Combine(app, "QUATEREX.ini"), "[FTP]\nlog=" + log + "\nlog2=" + Path.Combine(app, "fehlt", "b.log") +
-                "\nDefault_User=kunde\nDefault_PW=quaterex\nFTP_DB_Filepath=" + SyvovelUmgebung.Katalog + "\nTestPath1=a.txt\nTestPath2=b.txt\nauto_update=False\n");
-
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(app, "QUATEREX-FTP.exe") + "\"") { UseShellExecute = false, WorkingDirectory = app };
-            start.EnvironmentVariables["MONO_PATH"] = bin;
-            start.EnvironmentVariables["LD_LIBRARY_PATH"] = bin;
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (Process programm = Process.Start(start))
+            using (Process programm = Starten(app, "[FTP]\nlog=" + log + "\nlog2=" + Path.Combine(app, "fehlt", "b.log") +
+                "\nDefault_User=kunde\nDefault_PW=quaterex\nFTP_DB_Filepath=" + SyvovelUmgebung.Katalog + "\nTestPath1=a.txt\nTestPath2=b.txt\nauto_update=False\n"))
             {
                 // die Liste der fehlenden Einträge wird gezeigt: das Programm wartet auf sie
                 bool geprueft = SyvovelUmgebung.Warten(() => programm.HasExited || (File.Exists(log) && File.ReadAllText(log).Contains("Prüfe Konfigurations Parameter...")), 60000);
