@@ -125,7 +125,7 @@ namespace SQL_Library
             { }
             else
             {
-                _errorCode = (int)SqlExcetion.SQL_Errors.Code.TABLE_CREATE;
+                _errorCode = SqlExcetion.SQL_Errors.Code.TABLE_CREATE;
                 ErrorException(_errorCode, tableName);
             }
         }
@@ -147,7 +147,7 @@ namespace SQL_Library
             tbGruppe.Name = nameGroup;
             bool OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, tbGruppe.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, tbGruppe.Name); }
             tbGruppe.IDX_Parents = -1;
             if (nameParents != null)
             {
@@ -156,17 +156,17 @@ namespace SQL_Library
                 tbGruppe.Name = nameParents;
                 OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
                 if (!OK)
-                { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
+                { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
                 tbGruppe.IDX_Parents = tbGruppe.IDX;
             }
             tbGruppe.Name = nameGroup;
             OK = Tabelle_Gruppe_Global.Insert(_command, tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_INSERT, tbGruppe.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_INSERT, tbGruppe.Name); }
             //************* testen
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             bool ok = true;
             return ok;
         }
@@ -180,7 +180,7 @@ namespace SQL_Library
             tbGruppe.Name = nameGroup;
             bool OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             int myIDX = tbGruppe.IDX;
             int idxParent = -1;
             if (nameParents != null)
@@ -188,7 +188,7 @@ namespace SQL_Library
                 tbGruppe.Name = nameParents;
                 OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
                 if (!OK)
-                { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
+                { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
                 idxParent = tbGruppe.IDX;
             }
             tbGruppe.IDX = myIDX;
@@ -196,7 +196,7 @@ namespace SQL_Library
             tbGruppe.IDX_Parents = idxParent;
             OK = Tabelle_Gruppe_Global.Update(_command, tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_UPDATE, nameGroup); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_UPDATE, nameGroup); }
             bool ok = true;
             return ok;
         }
@@ -210,17 +210,17 @@ namespace SQL_Library
             tbGruppe.Name = nameGroup;
             bool OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, nameGroup); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, nameGroup); }
             List<TabelleGruppe> list = new List<TabelleGruppe>();
             OK = Tabelle_Gruppe_Global.Select_idxParents(_command, tbGruppe.IDX, ref list);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_SELECT, nameGroup); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_SELECT, nameGroup); }
             OK = Tabelle_Gruppe_Global.Delete(_command, nameGroup);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_DELETE, nameGroup); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_DELETE, nameGroup); }
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, nameGroup); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, nameGroup); }
             bool ok = true;
             return ok;
         }
@@ -245,24 +245,24 @@ namespace SQL_Library
             tbComputer.Name = nameComputer;
             bool OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS, tbComputer.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS, tbComputer.Name); }
             //Gruppe   IDX-Gueltigkeit
             tbGruppe.Name = nameGruppe;
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             //Computer************
             tbComputer.IDX_GLOBAL_GROUPS = tbGruppe.IDX;
             tbComputer.MAC_Adresse = mac;
             tbComputer.MAC_Default = mac;
             OK = Tabelle_Computer_Global_HDG.Insert(_command, tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_INSERT, tbComputer.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_INSERT, tbComputer.Name); }
             //************ testen
             tbComputer.Name = nameComputer;
             OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, tbComputer.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, tbComputer.Name); }
             bool ok = true;
             return ok;
 
@@ -279,7 +279,7 @@ namespace SQL_Library
             old_tbComputer.Name = nameComputer;
             bool OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref old_tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, nameComputer); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, nameComputer); }
             tbComputer.IDX = old_tbComputer.IDX;
 
             //Gruppe   IDX-Gueltigkeit
@@ -287,7 +287,7 @@ namespace SQL_Library
             tbGruppe.Name = nameGruppe;
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             //Computer************
             bool ok;
             // nameGruppe equals the name found, unless the lookup changes Name, so the group index
@@ -310,7 +310,7 @@ namespace SQL_Library
 
                 OK = Tabelle_Computer_Global_HDG.Update(_command, tbComputer);
                 if (!OK)
-                { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_UPDATE, nameComputer); }
+                { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_UPDATE, nameComputer); }
                 ok = true;
             }
             return ok;
@@ -327,18 +327,18 @@ namespace SQL_Library
             //Computer************* 
             bool OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, name); }
             OK = Tabelle_Computer_Global_HDG.Delete(_command, name);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_DELETE, name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_DELETE, name); }
             // The index comes from the lookup above, because the row no longer exists at this
             // point.
             OK = Tabelle_TORVETO_Auftrag.Delete_Idx(_command, tbComputer.IDX);
             if (!OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.AUFTRAG_DELETE, name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.AUFTRAG_DELETE, name); }
             OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (OK)
-            { ErrorException((int)SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS, name); }
+            { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS, name); }
             bool ok = true;
             return ok;
         }
