@@ -77,7 +77,7 @@ namespace SQL_Library
             OK = File.Exists(_pathDatabase);
             if (OK == false)
             {
-                ErrorException(-3, _pathDatabase);
+                ErrorException(SqlExcetion.SQL_Errors.Code.FILE_EXISTS_NOT, _pathDatabase);
             }
 
             // Tables are created in this order, with the version table first, since other create
@@ -148,7 +148,7 @@ namespace SQL_Library
             bool OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (OK)
             { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, tbGruppe.Name); }
-            tbGruppe.IDX_Parents = -1;
+            tbGruppe.IDX_Parents = Const.IDX_GROUP_NO_PARENTS;
             if (nameParents != null)
             {
                 // The same record is reused to look up the parent, so Name is set back to the new
@@ -182,7 +182,7 @@ namespace SQL_Library
             if (!OK)
             { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
             int myIDX = tbGruppe.IDX;
-            int idxParent = -1;
+            int idxParent = Const.IDX_GROUP_NO_PARENTS;
             if (nameParents != null)
             {
                 tbGruppe.Name = nameParents;
