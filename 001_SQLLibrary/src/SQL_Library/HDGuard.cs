@@ -62,8 +62,7 @@ namespace SQL_Library
         public bool Close()
         {
             if (_command != null) _command.Dispose();
-            bool OK = SQL_Main.Close(_connection);
-            return OK;
+            return SQL_Main.Close(_connection);
         }
 
         /// <summary>
@@ -111,8 +110,7 @@ namespace SQL_Library
             //*******************  User Win-Reg  *********************************
             delegateTableCreate = Tabelle_WinReg_Global.Create;
             DatabaseTORVETO_Create_Table(delegateTableCreate, RESOURCE.Resource_Tabellen.Tabelle05_GLOBAL_WINREG);
-            bool ok = true;
-            return ok;
+            return true;
         }
         /// <summary>
         /// The true passed to the handler is its first flag; a failed create throws naming the
@@ -167,8 +165,7 @@ namespace SQL_Library
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (!OK)
             { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS_NOT, tbGruppe.Name); }
-            bool ok = true;
-            return ok;
+            return true;
         }
         /// <summary>
         /// Moves a group under a new parent, or to top level when the parent name is null; the
@@ -197,8 +194,7 @@ namespace SQL_Library
             OK = Tabelle_Gruppe_Global.Update(_command, tbGruppe);
             if (!OK)
             { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_UPDATE, nameGroup); }
-            bool ok = true;
-            return ok;
+            return true;
         }
         /// <summary>
         /// The child list is fetched only so a failing lookup throws; it does not stop the delete.
@@ -221,8 +217,7 @@ namespace SQL_Library
             OK = Tabelle_Gruppe_Global.Select_Name(_command, ref tbGruppe);
             if (OK)
             { ErrorException(SqlExcetion.SQL_Errors.Code.GROUP_EXISTS, nameGroup); }
-            bool ok = true;
-            return ok;
+            return true;
         }
 
         //***************  Computer  ***********************************************
@@ -263,8 +258,7 @@ namespace SQL_Library
             OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (!OK)
             { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS_NOT, tbComputer.Name); }
-            bool ok = true;
-            return ok;
+            return true;
 
         }
         /// <summary>
@@ -339,8 +333,7 @@ namespace SQL_Library
             OK = Tabelle_Computer_Global_HDG.Select_Name(_command, ref tbComputer);
             if (OK)
             { ErrorException(SqlExcetion.SQL_Errors.Code.COMPUTER_EXISTS, name); }
-            bool ok = true;
-            return ok;
+            return true;
         }
 
         //*********************  Function     **************************
