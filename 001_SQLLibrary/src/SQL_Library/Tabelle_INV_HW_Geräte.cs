@@ -102,8 +102,7 @@ namespace SQL_Library
             command.CommandText =
                 string.Format("SELECT * FROM {0} WHERE {1}='{2}'",
                 TABELLE, Feld.IDX, ds.IDX);
-            bool ok = Tabelle_INV_HW_Geräte.Select(command, ref ds);
-            return ok;
+            return Tabelle_INV_HW_Geräte.Select(command, ref ds);
         }
         public static bool Select_Name(SQLiteCommand command, ref TypDS ds)
         {
@@ -112,8 +111,7 @@ namespace SQL_Library
                 TABELLE, Feld.Gerät);
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@geraet", ds.Gerät ?? string.Empty);
-            bool ok = Tabelle_INV_HW_Geräte.Select(command, ref ds);
-            return ok;
+            return Tabelle_INV_HW_Geräte.Select(command, ref ds);
         }
         /// <summary>
         /// Executes the query already set on the command and reads only the first row. An empty
