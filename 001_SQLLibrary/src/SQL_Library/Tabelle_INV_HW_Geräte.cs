@@ -127,8 +127,8 @@ namespace SQL_Library
                 rdr.Read();
 
                 ds = new TypDS();
-                ds.IDX = Convert.ToInt32(rdr["IDX"]);
-                ds.Gerät = rdr["Geraet"].ToString();
+                ds.IDX = Convert.ToInt32(rdr[Feld.IDX]);
+                ds.Gerät = rdr[Feld.Gerät].ToString();
 
                 rdr.Close();
                 rdr.Dispose();
