@@ -88,13 +88,13 @@ namespace SQL_Library
 
             // 5 is the current schema version for this table; a table already at it gets no change
             // and no version write.
-            if (version.Version == 5)
+            if (version.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.AKTUELL.Version)
                 return true;
 
             // Each stored version adds exactly the columns that version lacks, so a version 1
             // table gets all six new columns in one pass. The blocks are mutually exclusive
             // because the version is not changed between them.
-            if (version.Version == 1)
+            if (version.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version1)
             {
                 if (false == Tabelle_TORVETO_Einstellungen.Colum_ADD(command, Const.torvetoEinstellungFN.IDX_BENUTZER_STANDARD, "INTEGER"))
                     return false;
@@ -112,7 +112,7 @@ namespace SQL_Library
 
             // A version 2 table already has IDX_BENUTZER_STANDARD, so only the remaining five
             // columns are added.
-            if (version.Version == 2)
+            if (version.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version2)
             {
                 if (false == Tabelle_TORVETO_Einstellungen.Colum_ADD(command, Const.torvetoEinstellungFN.PCW_SCHUTZ, "INTEGER"))
                     return false;
@@ -126,7 +126,7 @@ namespace SQL_Library
                     return false;
             }
 
-            if (version.Version == 3)
+            if (version.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version3)
             {
                 if (false == Tabelle_TORVETO_Einstellungen.Colum_ADD(command, Const.torvetoEinstellungFN.PATITION_D_GROESSE, "INTEGER"))
                     return false;
@@ -138,7 +138,7 @@ namespace SQL_Library
 
             // Adding a column that already exists fails, so each block must list only the columns
             // missing at that version.
-            if (version.Version == 4)
+            if (version.Version == Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.OLD.Version4)
             {
                 if (false == Tabelle_TORVETO_Einstellungen.Colum_ADD(command, Const.torvetoEinstellungFN.IDX_MASTER, "INTEGER"))
                     return false;
@@ -149,8 +149,8 @@ namespace SQL_Library
             // columns but is still stamped as 5. The version is written only after every column
             // add has succeeded, so a failed add leaves the old version and the step is retried on
             // the next start.
-            version.Version = 5;
-            version.Info = "HDG Einstellung";
+            version.Version = Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.AKTUELL.Version;
+            version.Info = Const.Tabelle_Version.TORVETO_EINSTELLUNGEN.AKTUELL.Info;
 
             // The result of the version write is not checked; this method still returns true.
             Tabelle_Version.Update(command, version);
@@ -181,12 +181,12 @@ namespace SQL_Library
             Tabelle_Version.Select_Name(command, ref version);
 
             // 5 is the current schema version for the computer table.
-            if (version.Version == 5)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_COMPUTER.AKTUELL.Version)
                 return true;
 
             // Version 1 lacks all four columns; each later version lacks one fewer, down to
             // version 4, which lacks only AUSWAHL.
-            if (version.Version == 1)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_COMPUTER.OLD.Version1)
             {
                 if (false == Tabelle_Computer_QUATEREX.Colum_ADD(command, Const.QUATEREX_ComputerFN.MAC_DEFAULT, "TEXT"))
                     return false;
@@ -197,7 +197,7 @@ namespace SQL_Library
                 if (false == Tabelle_Computer_QUATEREX.Colum_ADD(command, Const.QUATEREX_ComputerFN.AUSWAHL, "INTEGER"))
                     return false;
             }
-            if (version.Version == 2)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_COMPUTER.OLD.Version2)
             {
                 if (false == Tabelle_Computer_QUATEREX.Colum_ADD(command, Const.QUATEREX_ComputerFN.IDX_LOGON_STANDARDBENUTZER, "INTEGER"))
                     return false;
@@ -206,7 +206,7 @@ namespace SQL_Library
                 if (false == Tabelle_Computer_QUATEREX.Colum_ADD(command, Const.QUATEREX_ComputerFN.AUSWAHL, "INTEGER"))
                     return false;
             }
-            if(version.Version == 3)
+            if(version.Version == Const.Tabelle_Version.QUATEREX_COMPUTER.OLD.Version3)
             {
 
                 if (false == Tabelle_Computer_QUATEREX.Colum_ADD(command, Const.QUATEREX_ComputerFN.GUID2_LAST_AUFTRAG, "TEXT"))
@@ -215,7 +215,7 @@ namespace SQL_Library
                     return false;
 
             }
-            if (version.Version == 4)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_COMPUTER.OLD.Version4)
             {
 
                 if (false == Tabelle_Computer_QUATEREX.Colum_ADD(command, Const.QUATEREX_ComputerFN.AUSWAHL, "INTEGER"))
@@ -224,8 +224,8 @@ namespace SQL_Library
             }
 
             // Unknown or missing versions are stamped as 5 without adding any column.
-            version.Version = 5;
-            version.Info = "Check";
+            version.Version = Const.Tabelle_Version.QUATEREX_COMPUTER.AKTUELL.Version;
+            version.Info = Const.Tabelle_Version.QUATEREX_COMPUTER.AKTUELL.Info;
 
             Tabelle_Version.Update(command, version);
 
@@ -244,11 +244,11 @@ namespace SQL_Library
             Tabelle_Version.Select_Name(command, ref version);
 
             // 2 is the current version of the view.
-            if (version.Version == 2)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_ROLLE_COMPUTER_PAKET.AKTUELL.Version)
                 return true;
 
 
-            if (version.Version == 1)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_ROLLE_COMPUTER_PAKET.OLD.Version1)
             {
                 // Drop runs before Create so that Create does not hit an existing view of the same
                 // name. If Create fails after the drop, the view is missing but the version stays
@@ -261,8 +261,8 @@ namespace SQL_Library
 
 
             // Versions other than 1 are set to 2 without rebuilding the view.
-            version.Version = 2;
-            version.Info = "Check";
+            version.Version = Const.Tabelle_Version.QUATEREX_ROLLE_COMPUTER_PAKET.AKTUELL.Version;
+            version.Info = Const.Tabelle_Version.QUATEREX_ROLLE_COMPUTER_PAKET.AKTUELL.Info;
 
             Tabelle_Version.Update(command, version);
             return true;
@@ -275,21 +275,21 @@ namespace SQL_Library
             Tabelle_Version.Select_Name(command, ref version);
 
             // 2 is the current schema version for the job table.
-            if (version.Version == 2)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_AUFTRAG.AKTUELL.Version)
                 return true;
 
 
             // Version 1 gets the KEY_IMAGE text column; any other version below 2 is stamped as 2
             // without it.
-            if (version.Version == 1)
+            if (version.Version == Const.Tabelle_Version.QUATEREX_AUFTRAG.OLD.Version1)
             {
                 if (false == Tabelle_Auftrag.Colum_ADD(command, Const.auftragFN.KEY_IMAGE, "TEXT"))
                     return false;
             }
 
 
-            version.Version = 2;
-            version.Info = "ImageKey";
+            version.Version = Const.Tabelle_Version.QUATEREX_AUFTRAG.AKTUELL.Version;
+            version.Info = Const.Tabelle_Version.QUATEREX_AUFTRAG.AKTUELL.Info;
 
             Tabelle_Version.Update(command, version);
             return true;
