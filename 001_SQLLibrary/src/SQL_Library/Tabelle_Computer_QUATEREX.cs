@@ -49,7 +49,7 @@ namespace SQL_Library
                 // Records version 5 under the label "Check", unlike the version 1 "First" used by
                 // the other tables. This ties the table to the later-version layout that includes
                 // the selection column.
-                if (!Tabelle_Version.SetFirst(command, Const.TabelleSql.QUATEREX_COMPUTER, 5, "Check")) return false;
+                if (!Tabelle_Version.SetFirst(command, Const.TabelleSql.QUATEREX_COMPUTER, Const.Tabelle_Version.QUATEREX_COMPUTER.AKTUELL.Version, Const.Tabelle_Version.QUATEREX_COMPUTER.AKTUELL.Info)) return false;
                 return true;
             }
             catch { return false; }
