@@ -405,7 +405,7 @@ namespace SQL_Library
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
                                     Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.rolleAuswahlFN.SOLL, 
-                                    Const.auftragFN.MODE, 2);
+                                    Const.auftragFN.MODE, Const.MODE.INSTALL);
 
                 command.ExecuteNonQuery();
 
@@ -583,7 +583,7 @@ namespace SQL_Library
                                     Const.auftragFN.IDX,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
                                     Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
-                                    Const.auftragFN.MODE, 1,
+                                    Const.auftragFN.MODE, Const.MODE.DEINSTALL,
                                     Const.TabelleSql.QUATEREX_PAKET, Const.paketFN.IDX, Const.paketFN.KONFIGUARTIONSPAKET );
                                     
 
@@ -617,7 +617,7 @@ namespace SQL_Library
             try
             {
                 // Same as the Software variant, but for packages with KONFIGUARTIONSPAKET = 1 and
-                // with no MODE condition. The MODE and 1 arguments are still passed but never
+                // with no MODE condition. The MODE and DEINSTALL arguments are still passed but never
                 // placed in the SQL.
                 command.CommandText = string.Format(
                 @"UPDATE {0}
@@ -644,7 +644,7 @@ namespace SQL_Library
                                     Const.auftragFN.IDX,
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET, Const.auftragFN.PLANUNG_SOLL,
                                     Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET, Const.rollePaketeFN.IDX_ROLLE, idxRolle,
-                                    Const.auftragFN.MODE, 1,
+                                    Const.auftragFN.MODE, Const.MODE.DEINSTALL,
                                     Const.TabelleSql.QUATEREX_PAKET, Const.paketFN.IDX, Const.paketFN.KONFIGUARTIONSPAKET);
 
                 command.ExecuteNonQuery();
