@@ -449,7 +449,7 @@ namespace SQL_Library
                                     Const.auftragFN.IDX_COMPUTER, Const.auftragFN.IDX_PAKET,
                                     Const.auftragFN.PLANUNG_SOLL,
                                     Const.ZuGruppeFN.IDX_COMPUTER, Const.rollePaketeFN.IDX_PAKET,
-                                    Const.auftragFN.KEY_IMAGE, 34, 
+                                    Const.auftragFN.KEY_IMAGE, Const.ImageIdx.PFEIL_RECHTS_GRAU, 
                                     Const.rollePaketeFN.IDX_ROLLE, idxRolle,
                                     Const.rolleAuswahlFN.SOLL, Const.QUATEREX_ComputerFN.AUSWAHL
                                     );
