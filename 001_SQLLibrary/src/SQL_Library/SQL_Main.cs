@@ -28,7 +28,7 @@ namespace SQL_Library
             {
                 string path = Path.Combine(Path.GetDirectoryName(
                               System.Reflection.Assembly.GetEntryAssembly().Location),
-                              "QUATEREX-FTP.logon");
+                              Const.DateiName.QUATEREX_FTP_LOGON);
 
                 // File.Create is closed at once so the file is not held open while the program
                 // keeps running.
@@ -49,7 +49,7 @@ namespace SQL_Library
                 // when the file is absent, so a missing file gives true.
                 string path = Path.Combine(Path.GetDirectoryName(
                               System.Reflection.Assembly.GetEntryAssembly().Location),
-                              "QUATEREX-FTP.logon");
+                              Const.DateiName.QUATEREX_FTP_LOGON);
 
                 File.Delete(path);
                 return !File.Exists(path);
