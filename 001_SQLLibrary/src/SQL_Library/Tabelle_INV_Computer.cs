@@ -173,8 +173,7 @@ namespace SQL_Library
         public static bool Select__All(SQLiteConnection connection, ref List<TypDS> list)
         {
             string sqlAbfrage = String.Format("SELECT * FROM {0}", TABELLE);
-            bool returnWert = SelectList(connection, sqlAbfrage, ref list);
-            return returnWert;
+            return SelectList(connection, sqlAbfrage, ref list);
         }
         
 

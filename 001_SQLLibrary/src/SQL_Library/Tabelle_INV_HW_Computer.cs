@@ -146,24 +146,21 @@ namespace SQL_Library
         public static bool Select(SQLiteConnection connection, int idxComputer, ref List<TypDS> list)
         {
             string sqlAbfrage = String.Format("SELECT * FROM {0} WHERE {1}={2}", TABELLE, Feld.IDX_COMPUTER, idxComputer);
-            bool returnWert = Select(connection, sqlAbfrage, ref list);
-            return returnWert;
+            return Select(connection, sqlAbfrage, ref list);
         }
 
 
         public static bool Select(SQLiteConnection connection, int idxComputer, int idxProdukt, ref List<TypDS> list)
         {
             string sqlAbfrage = String.Format("SELECT * FROM {0} WHERE {1}={2} AND {3}={4}", TABELLE, Feld.IDX_COMPUTER, idxComputer, Feld.IDX_PRODUKT, idxProdukt);
-            bool returnWert = Select(connection, sqlAbfrage, ref list);
-            return returnWert;
+            return Select(connection, sqlAbfrage, ref list);
         }
 
 
         public static bool Select(SQLiteConnection connection, int idxComputer, int idxProdukt, int nummer, ref List<TypDS> list)
         {
             string sqlAbfrage = String.Format("SELECT * FROM {0} WHERE {1}={2} AND {3}={4} AND {5}={6}", TABELLE, Feld.IDX_COMPUTER, idxComputer, Feld.IDX_PRODUKT, idxProdukt, Feld.NUMMER, nummer);
-            bool returnWert = Select(connection, sqlAbfrage, ref list);
-            return returnWert;
+            return Select(connection, sqlAbfrage, ref list);
         }
 
         

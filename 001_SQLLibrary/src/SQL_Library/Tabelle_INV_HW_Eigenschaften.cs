@@ -84,8 +84,7 @@ namespace SQL_Library
             command.CommandText =
                 string.Format("SELECT * FROM {0} WHERE {1}='{2}'",
                 TABELLE, Feld.IDX, ds.IDX);
-            bool ok1 = Tabelle_INV_HW_Eigenschaften.Select(command, ref ds);
-            return ok1;
+            return Tabelle_INV_HW_Eigenschaften.Select(command, ref ds);
         }
         public static bool Select_Value(SQLiteCommand command, ref TypDS ds)
         {
@@ -96,8 +95,7 @@ namespace SQL_Library
             command.Parameters.AddWithValue("@key", ds.Key ?? string.Empty);
             command.Parameters.AddWithValue("@anzeige", ds.Anzeige ?? string.Empty);
             command.Parameters.AddWithValue("@value", ds.Value ?? string.Empty);
-            bool ok1 = Tabelle_INV_HW_Eigenschaften.Select(command, ref ds);
-            return ok1;
+            return Tabelle_INV_HW_Eigenschaften.Select(command, ref ds);
         }
         /// <summary>
         /// Runs the prepared query and takes only the first row. With no row the column access

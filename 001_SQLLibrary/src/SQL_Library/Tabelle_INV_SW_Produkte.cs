@@ -131,8 +131,7 @@ namespace SQL_Library
                                                 Feld.IDX,
 
                                                 ds.IDX);
-            bool returnWert = Select(command, ref ds);
-            return returnWert;
+            return Select(command, ref ds);
         }
 
 
@@ -149,8 +148,7 @@ namespace SQL_Library
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@Name", ds.Name ?? string.Empty);
             command.Parameters.AddWithValue("@Version", ds.Version ?? string.Empty);
-            bool returnWert = Select(command, ref ds);
-            return returnWert;
+            return Select(command, ref ds);
         }
 
 

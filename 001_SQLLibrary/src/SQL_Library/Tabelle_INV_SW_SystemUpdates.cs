@@ -90,8 +90,7 @@ namespace SQL_Library
             command.CommandText =
                 string.Format("SELECT * FROM {0} WHERE {1}='{2}'",
                 TABELLE, Feld.IDX, ds.IDX);
-            bool ok = Select(command, ref ds);
-            return ok;
+            return Select(command, ref ds);
         }
 
         public static bool Select_Update(SQLiteCommand command, ref TypDS ds)
@@ -101,8 +100,7 @@ namespace SQL_Library
                 TABELLE, Feld.UPDATE);
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@update", ds.Update ?? string.Empty);
-            bool ok = Select(command, ref ds);
-            return ok;
+            return Select(command, ref ds);
         }
 
         /// <summary>
@@ -147,8 +145,7 @@ namespace SQL_Library
                 ds.IDX_Computer);
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@update", ds.Update ?? string.Empty);
-            bool ok = Select(command, ref ds);
-            return ok;
+            return Select(command, ref ds);
         }
 
         /// <summary>
