@@ -108,8 +108,7 @@ namespace SQL_Library
         public static bool Select(SQLiteConnection connection, ref List<TypDS> list)
         {
             string sqlAbfrage = string.Format("SELECT * FROM {0}", VIEW);
-            bool ok = SelectList(connection, sqlAbfrage, ref list);
-            return ok;
+            return SelectList(connection, sqlAbfrage, ref list);
         }
         /// <summary>
         /// The computer index is an int, so formatting it into the SQL text cannot change the query
@@ -121,8 +120,7 @@ namespace SQL_Library
                                             VIEW,
                                             Feld.IDX_COMPUTER, idxComputer
                                             );
-            bool ok = SelectList(connection, sqlAbfrage, ref list);
-            return ok;
+            return SelectList(connection, sqlAbfrage, ref list);
         }
         public static bool Select(SQLiteConnection connection, int idxComputer, string gerät, ref List<TypDS> list)
         {
@@ -134,8 +132,7 @@ namespace SQL_Library
             // A null device becomes an empty string, so it matches rows whose device is empty, not
             // rows with a NULL device.
             SQLiteParameter[] parameter = { new SQLiteParameter("@geraet", gerät ?? string.Empty) };
-            bool ok = SelectList(connection, sqlAbfrage, parameter, ref list);
-            return ok;
+            return SelectList(connection, sqlAbfrage, parameter, ref list);
         }
         public static bool Select(SQLiteConnection connection, int idxComputer, string gerät, string key, ref List<TypDS> list)
         {
@@ -147,8 +144,7 @@ namespace SQL_Library
                                             );
             SQLiteParameter[] parameter = { new SQLiteParameter("@geraet", gerät ?? string.Empty),
                                             new SQLiteParameter("@key", key ?? string.Empty) };
-            bool ok = SelectList(connection, sqlAbfrage, parameter, ref list);
-            return ok;
+            return SelectList(connection, sqlAbfrage, parameter, ref list);
         }
         public static bool Select(SQLiteConnection connection, int idxComputer, string gerät, int nummer, ref List<TypDS> list)
         {
@@ -161,8 +157,7 @@ namespace SQL_Library
                                             Feld.NUMMER, nummer.ToString()
                                             );
             SQLiteParameter[] parameter = { new SQLiteParameter("@geraet", gerät ?? string.Empty) };
-            bool ok = SelectList(connection, sqlAbfrage, parameter, ref list);
-            return ok;
+            return SelectList(connection, sqlAbfrage, parameter, ref list);
         }
         /// <summary>
         /// Returns each computer index that has at least one property, once each; results are
@@ -209,8 +204,7 @@ namespace SQL_Library
             command.Parameters.Clear();
             command.Parameters.AddWithValue("@geraet", gerät ?? string.Empty);
             command.Parameters.AddWithValue("@key", key ?? string.Empty);
-            bool ok = SelectDS(command, ref ds);
-            return ok;
+            return SelectDS(command, ref ds);
         }
         /// <summary>
         /// Highest property number for one device of one computer.

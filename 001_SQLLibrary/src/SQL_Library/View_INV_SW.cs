@@ -71,9 +71,7 @@ namespace SQL_Library
             string myQuery = string.Format("SELECT * FROM {0}",
                 VIEW);
 
-            bool ok = SelectList(connection, myQuery, ref list);
-
-            return ok;
+            return SelectList(connection, myQuery, ref list);
         }
 
 
