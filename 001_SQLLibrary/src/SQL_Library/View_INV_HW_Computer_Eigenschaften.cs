@@ -311,7 +311,6 @@ namespace SQL_Library
                 foreach (DataRow dataRow in dataTable.Rows)
                 {
                     TypDS ds = new TypDS();
-                    ds = new TypDS();
                     ds.IDX_Computer = Convert.ToInt32(dataRow[Feld.IDX_COMPUTER]);
                     ds.IDX_Gruppe = Convert.ToInt32(dataRow[Feld.IDX_GRUPPE]);
                     ds.Gerät = Convert.ToString(dataRow[Feld.GERÄT]);
