@@ -26,7 +26,7 @@ namespace SQL_Library
                                                                                 Const.auftragFN.PLANUNG_SOLL,
                                                                                 Const.auftragFN.MODE,
                                                                                 Convert.ToInt32(true),
-                                                                                2);
+                                                                                Const.MODE.INSTALL);
                 command.ExecuteNonQuery();
 
                 if (!Tabelle_Version.SetFirst(command, Const.TabelleSql.QUATEREX_ROLLE_PAKET_INSTALL, 1, "First"))
