@@ -253,11 +253,11 @@ namespace SQL_Library
         }
 
 
-        public static bool Delete_IdxComputer(SQLiteCommand command, int idx)
+        public static bool Delete_IdxComputer(SQLiteCommand command, int idxComputer)
         {
             try
             {
-                command.CommandText = string.Format("DELETE FROM {0} WHERE {1}={2}", TABELLE, Feld.IDX_COMPUTER, idx);
+                command.CommandText = string.Format("DELETE FROM {0} WHERE {1}={2}", TABELLE, Feld.IDX_COMPUTER, idxComputer);
                 command.ExecuteNonQuery();
 
                 return true;

@@ -217,13 +217,13 @@ namespace SQL_Library
 
 
         /// <summary>
-        /// Same filter on IDX_Computer as Delete; the parameter named idx is a computer index here.
+        /// Same filter on IDX_Computer as Delete.
         /// </summary>
-        public static bool Delete_IdxComputer(SQLiteCommand command, int idx)
+        public static bool Delete_IdxComputer(SQLiteCommand command, int idxComputer)
         {
             try
             {
-                command.CommandText = string.Format("DELETE FROM {0} WHERE {1}={2}", TABELLE, Feld.IDX_COMPUTER, idx);
+                command.CommandText = string.Format("DELETE FROM {0} WHERE {1}={2}", TABELLE, Feld.IDX_COMPUTER, idxComputer);
                 command.ExecuteNonQuery();
 
                 return true;

@@ -237,13 +237,13 @@ namespace SQL_Library
             catch { return false; }
         }
 
-        public static bool Delete_IdxComputer(SQLiteCommand command, int idx)
+        public static bool Delete_IdxComputer(SQLiteCommand command, int idxComputer)
         {
             try
             {
                 command.CommandText =
                     string.Format("DELETE FROM {0} WHERE {1}={2}",
-                    TABELLE, Feld.IDX_COMPUTER, idx);
+                    TABELLE, Feld.IDX_COMPUTER, idxComputer);
                 command.ExecuteNonQuery();
                 return true;
             }
