@@ -60,8 +60,8 @@ namespace SQL_Library
                 // The duplicate check compares all three fields. The same key with a different
                 // value or display text is stored as a new row.
                 TypDS dsX = ds;
-                bool ok1 = Select_Value(command, ref dsX);
-                if (ok1) return true;
+                bool ok = Select_Value(command, ref dsX);
+                if (ok) return true;
 
                 // Column order is key, value, display; the parameters are matched by name, not by
                 // position.

@@ -70,10 +70,10 @@ namespace SQL_Library
             {
                 // Works on a copy, because the lookup overwrites its ref argument with the stored
                 // row.
-                TypDS ds1 = ds;
+                TypDS dsCheck = ds;
                 // The lookup returns false both when no row exists and when the query fails, so a
                 // failed query also leads to an insert.
-                if (Select_IdxComputerIdxSoftware(command, ref ds1) == true)
+                if (Select_IdxComputerIdxSoftware(command, ref dsCheck) == true)
                 {
                     return true;
                 }                
