@@ -17,9 +17,8 @@ namespace LanriRia
     public static DialogResult Standard_OK(string message, string text)
     {
       // Returns the button the user clicked; with only OK, closing the box still gives a result.
-      DialogResult r = MessageBox.Show(message, text,
+      return MessageBox.Show(message, text,
         MessageBoxButtons.OK);
-      return r;
     }
 
     /// <summary>
@@ -30,9 +29,8 @@ namespace LanriRia
     /// <returns>YES -NO -Cancel</returns>
     public static DialogResult Standard_YesNoCancel(string message, string text)
     {
-      DialogResult r = MessageBox.Show(message, text,
+      return MessageBox.Show(message, text,
         MessageBoxButtons.YesNoCancel);
-      return r;
     }
 
     /// <summary>
@@ -42,9 +40,8 @@ namespace LanriRia
     /// <param name="text"> Titel</param>
     public static DialogResult Standard_YesNo(string message, string text)
     {
-      DialogResult r = MessageBox.Show(message, text,
+      return MessageBox.Show(message, text,
         MessageBoxButtons.YesNo);
-      return r;
     }
 
     /// <summary>
@@ -55,9 +52,8 @@ namespace LanriRia
     /// <returns>"Nutzerrückgabe"</returns>
     public static DialogResult Standard_OkCancel(string message, string text)
     {
-      DialogResult r = MessageBox.Show(message, text,
+      return MessageBox.Show(message, text,
         MessageBoxButtons.OKCancel);
-      return r;
     }
 
     /// <summary>
@@ -68,9 +64,8 @@ namespace LanriRia
     /// <returns>Retry, wenn anklicken, ansonsten cancel</returns>
     public static DialogResult StandarRetryCancel(string message, string text)
     {
-      var r = MessageBox.Show(message, text,
+      return MessageBox.Show(message, text,
         MessageBoxButtons.RetryCancel);
-      return r;
     }
     /// <summary>
     /// Zeigt MessageBox m an mit Titel: Meldung
@@ -117,9 +112,8 @@ namespace LanriRia
     /// <param name="m">Meldung, die angezeigt warden soll</param>
     public static DialogResult Fehler_OkCancel(string m)
     {
-      DialogResult r = MessageBox.Show(m, "Fehler",
+      return MessageBox.Show(m, "Fehler",
         MessageBoxButtons.OKCancel);
-      return r;
     }
 
     /// <summary>
@@ -127,9 +121,8 @@ namespace LanriRia
     /// </summary>
     public static DialogResult Achtung_OKCancel(string m)
     {
-      DialogResult r = MessageBox.Show(m, "Achtung",
+      return MessageBox.Show(m, "Achtung",
         MessageBoxButtons.OKCancel);
-      return r;
     }
 
 
@@ -139,9 +132,8 @@ namespace LanriRia
     public static DialogResult Dateifehler(string m)
     {
       // Returns OK or Cancel so the caller can decide whether to continue the file operation.
-      DialogResult r = MessageBox.Show(m, "Dateifehler",
+      return MessageBox.Show(m, "Dateifehler",
         MessageBoxButtons.OKCancel);
-      return r;
     }
 
   }
