@@ -23,8 +23,7 @@ namespace LanriRia
 
         public static string windows_getVerzeichnis()
         {
-            string dir = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
-            return dir;
+            return Environment.GetFolderPath(Environment.SpecialFolder.Windows);
         }
 
 
@@ -32,8 +31,7 @@ namespace LanriRia
         {
            // GetTempPath returns the folder with a trailing backslash, so Path.Combine adds no
            // extra separator.
-           string dir = Path.GetTempPath();
-            return dir;
+           return Path.GetTempPath();
         }
 
         /// <summary>
@@ -49,8 +47,7 @@ namespace LanriRia
             dir = Path.Combine(dir, directory);
 
             //Rückgabe
-            string path = dir;
-            return path;
+            return dir;
         }
 
         /// <summary>
@@ -114,8 +111,7 @@ namespace LanriRia
 
         public static string application_getVerzeichnis()
         {
-            string dir = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
-            return dir;
+            return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
         }
 
         /// <summary>
@@ -124,8 +120,7 @@ namespace LanriRia
         /// </summary>
         public static string application_getVerzeichnisQUATEREX()
         {
-            string dir = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-            return dir;
+            return Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
         }
 
         /// <summary>
@@ -133,14 +128,12 @@ namespace LanriRia
         /// </summary>
         public static string applicationData_geVerzeichnisAllUser()
         {
-            string dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            return dir;
+            return Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
         }
 
         public static string applicationData_getVerzeichnis(string directory)
         {
-            string url = Path.Combine(applicationData_geVerzeichnisAllUser(), directory);
-            return url;
+            return Path.Combine(applicationData_geVerzeichnisAllUser(), directory);
         }
 
         /// <summary>
@@ -186,9 +179,7 @@ namespace LanriRia
             // Closing at once releases the handle, so the file can be opened elsewhere right away.
             fstr.Close();
 
-            bool ret = File.Exists(sPath);
-
-            return ret;
+            return File.Exists(sPath);
         }
 
         static public bool fileExists(string file)
@@ -307,8 +298,7 @@ namespace LanriRia
             //Verschieben
             File.Move(pathSource, pathDest);
 
-            bool erg = File.Exists(pathDest);
-            return erg;
+            return File.Exists(pathDest);
         }
 
         /// <summary>
@@ -321,8 +311,7 @@ namespace LanriRia
             // FileInfo does not throw for a missing file. It returns its fixed placeholder time
             // instead.
             FileInfo fi = new FileInfo(file);
-            DateTime dt = fi.LastWriteTime;
-            return dt;
+            return fi.LastWriteTime;
         }
         /// <summary>
         /// Returns the chosen full path, or "" on cancel or when the file cannot be opened.
@@ -516,9 +505,7 @@ namespace LanriRia
                 return new string[] { "" };
             }
 
-            string[] result = openFileDialog1.FileNames;
-
-            return result;
+            return openFileDialog1.FileNames;
         }
 
         /// <summary>
@@ -551,8 +538,7 @@ namespace LanriRia
         {
             // Same folder as application_getVerzeichnisQUATEREX, derived through FileInfo.
             FileInfo fi = new FileInfo(Assembly.GetEntryAssembly().Location);
-            string directory = Convert.ToString(fi.Directory);
-            return directory;
+            return Convert.ToString(fi.Directory);
         }
 
        /// <summary>
@@ -562,9 +548,7 @@ namespace LanriRia
         public static bool verzeichnisExists(string verzeichnis)
         {
 
-            bool ex = Directory.Exists(verzeichnis);
-            bool erg = ex;
-            return erg;
+            return Directory.Exists(verzeichnis);
         }
       /// <summary>
       /// Ein Verzeichnis anlegen. 
@@ -795,8 +779,7 @@ namespace LanriRia
                 throw exp;
             }
 
-            List<string> result = FilesList;
-            return result;
+            return FilesList;
         }
 
         /// <summary>
@@ -819,9 +802,7 @@ namespace LanriRia
             string m = Convert.ToString(jetztzeit.Minute);
             string s = Convert.ToString(jetztzeit.Second);
 
-            string newName = name + "_backup_" + datum + "_" + h + "h" + m + "." + s + ext; ;
-            string erg = newName;
-            return erg;
+            return name + "_backup_" + datum + "_" + h + "h" + m + "." + s + ext;
         }
 
         /// <summary>
@@ -841,9 +822,7 @@ namespace LanriRia
             string m = Convert.ToString(jetztzeit.Minute);
             string s = Convert.ToString(jetztzeit.Second);
 
-            string newDir = directory + "_" + datum + "_" + h + "h" + m + "." + s;
-            string erg = newDir;
-            return erg;
+            return directory + "_" + datum + "_" + h + "h" + m + "." + s;
         }
 
         /// <summary>
