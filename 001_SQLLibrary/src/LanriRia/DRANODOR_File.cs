@@ -757,7 +757,7 @@ namespace LanriRia
                             continue;
                         }
                     }
-                    FilesList.Add(files[i].ToString());
+                    FilesList.Add(files[i]);
                 }
 
                 if (SubFolders)
