@@ -13,8 +13,7 @@ namespace LanriRia
 
         public static RegistryKey HKLM_GetKey(string registryKey)
         {
-            RegistryKey r = Registry.LocalMachine.OpenSubKey(registryKey);
-            return r;
+            return Registry.LocalMachine.OpenSubKey(registryKey);
         }
 
         /// <summary>
@@ -41,8 +40,7 @@ namespace LanriRia
                 key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
 
             key = key.OpenSubKey(keyName);
-            string[] subKey = key.GetSubKeyNames();
-            return subKey;
+            return key.GetSubKeyNames();
         }
 
         /// <summary>
