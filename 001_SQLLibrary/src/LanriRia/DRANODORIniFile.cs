@@ -159,9 +159,7 @@ namespace LanriRia
             }
 
             // Without any section header the list stays empty.
-            string[] list = SectionName == null ? new string[0] : SectionName.Split(',');
-
-            return list;
+            return SectionName == null ? new string[0] : SectionName.Split(',');
         }
 
         public long Get_Int64(string sektion, string key)
@@ -171,8 +169,7 @@ namespace LanriRia
             {
                 // Values are read as hexadecimal, with or without 0x. For example, "1000C0" gives
                 // 1048768. Missing or invalid values return -1.
-                long nummer = Convert.ToInt64(IniReadValue(sektion, key, ""), 16);
-                return nummer;
+                return Convert.ToInt64(IniReadValue(sektion, key, ""), 16);
             }
             catch
             {
@@ -185,8 +182,7 @@ namespace LanriRia
             try
             {
                 // A stored "FFFFFFFF" also reads as -1 and cannot be told apart from an error.
-                int nummer = Convert.ToInt32(IniReadValue(sektion, key, ""), 16);
-                return nummer;
+                return Convert.ToInt32(IniReadValue(sektion, key, ""), 16);
             }
             catch
             {
