@@ -111,7 +111,7 @@ namespace LanriRia
         public string[] IniReadSections()
         {
             string SectionName = null;
-            int age = 0;
+            int sectionCount = 0;
 
             // Einlesen in StreamReader
             using (StreamReader sr = new StreamReader(path, Encoding.Default))
@@ -154,7 +154,7 @@ namespace LanriRia
                         SectionName = SectionName + "," + Line;
                     }
 
-                    age = age + 1;
+                    sectionCount = sectionCount + 1;
                 }
             }
 

@@ -58,7 +58,7 @@ namespace LanriRia
             string strLine = null;
             string currentSection = null;
             string[] keyPair = null;
-            int age = 0;
+            int keyIdx = 0;
 
             listSection = new List<string>();
             iniFilePath = iniPath;
@@ -82,7 +82,7 @@ namespace LanriRia
                                 // A repeated section header is listed twice and restarts KeyIdx at
                                 // 0.
                                 listSection.Add(currentSection);
-                                age = 0;
+                                keyIdx = 0;
                             }
                             else
                             {
@@ -107,7 +107,7 @@ namespace LanriRia
                                     tmp.Value = keyPair[1];
                                 }
 
-                                tmp.KeyIdx = age;
+                                tmp.KeyIdx = keyIdx;
 
                                 // Daten lesen
                                 SettingKey key;
@@ -115,7 +115,7 @@ namespace LanriRia
                                 key.Key = keyPair[0].ToUpper();
 
                                 hashTable.Add(key, tmp);
-                                age = age + 1;
+                                keyIdx = keyIdx + 1;
                             }
                         }
                         strLine = iniFile.ReadLine();
@@ -152,7 +152,7 @@ namespace LanriRia
             string[] keyPair = null;
             listSection = new List<string>();
 
-            int age = 0;
+            int keyIdx = 0;
             try
             {
                 strLine = iniFile.ReadLine();
@@ -169,7 +169,7 @@ namespace LanriRia
                             // Neue Sektion bildden
                             currentSection = strLine.Substring(1, strLine.Length - 2).ToUpper();
                             listSection.Add(currentSection);
-                            age = 0;
+                            keyIdx = 0;
                         }
                         else
                         {
@@ -188,7 +188,7 @@ namespace LanriRia
                                 tmp.Value = keyPair[1];
                             }
 
-                            tmp.KeyIdx = age;
+                            tmp.KeyIdx = keyIdx;
 
                             // Schlüssel lesen
                             SettingKey key;
@@ -202,7 +202,7 @@ namespace LanriRia
                             if (val == "")
                             {
                                 hashTable[key] = tmp;
-                                age = age + 1;
+                                keyIdx = keyIdx + 1;
                             }
                         }
                     }
