@@ -319,20 +319,20 @@ namespace LanriRia
                 }
 
                 SettingValue tmp = (SettingValue)hashTable[myKey];
-                string lokal_value1 = tmp.Value;
+                string value = tmp.Value;
 
-                if (lokal_value1 == null)
+                if (value == null)
                 {
-                    lokal_value1 = vorgabe;
+                    value = vorgabe;
                 }
 
-                if (lokal_value1 == "")
+                if (value == "")
                 {
                     return vorgabe;
                 }
 
                 // Daten von ' korrigieren in spaces
-                return lokal_value1.Replace('\'', ' ');
+                return value.Replace('\'', ' ');
             }
             catch { }
 
