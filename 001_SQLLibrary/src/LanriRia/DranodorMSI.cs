@@ -15,8 +15,8 @@ namespace LanriRia
             try
             {
                 string ver = Get_ProduktVersion(path);
-                string x = versionen.Find(p => p == ver);
-                if (ver != null && ver == x)
+                string found = versionen.Find(p => p == ver);
+                if (ver != null && ver == found)
                     return true;
                 return false;
             }
