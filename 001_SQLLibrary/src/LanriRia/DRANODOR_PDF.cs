@@ -91,8 +91,7 @@ namespace LanriRia
 
         public Paragraph CreateParagraph(string text,Font font)
         {
-            iTextSharp.text.Paragraph paragraph = new Paragraph(new Chunk(text, font));
-            return paragraph;
+            return new Paragraph(new Chunk(text, font));
         }
 
         public void Add_NewLine()
