@@ -655,24 +655,21 @@ namespace GarlaBex
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
         public override Color MenuItemPressedGradientBegin
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
         public override Color MenuItemPressedGradientEnd
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
         /// <summary>
@@ -683,24 +680,21 @@ namespace GarlaBex
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel;
-                return color;
+                return IXRORA.Colors.Default.bluesteel;
             }
         }
         public override Color MenuBorder
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel;
-                return color;
+                return IXRORA.Colors.Default.bluesteel;
             }
         }
         public override Color MenuItemBorder
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel;
-                return color;
+                return IXRORA.Colors.Default.bluesteel;
             }
         }
         
@@ -712,24 +706,21 @@ namespace GarlaBex
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
         public override Color MenuItemSelectedGradientBegin
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
         public override Color MenuItemSelectedGradientEnd
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
 
@@ -741,24 +732,21 @@ namespace GarlaBex
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
         public override Color ToolStripGradientEnd
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
         public override Color ToolStripGradientMiddle
         {
             get
             {
-                var color = IXRORA.Colors.Default.bluesteel_dark;
-                return color;
+                return IXRORA.Colors.Default.bluesteel_dark;
             }
         }
     }
