@@ -5,15 +5,12 @@ namespace GarlaBex
         public static string Version()
         {
             string ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string ret = ver.Substring(0, ver.Length -2); // letze zwei Ziffern weg (build) - für den Anwender relevant
-            return ret;
+            return ver.Substring(0, ver.Length -2); // letze zwei Ziffern weg (build) - für den Anwender relevant
         } // func
 
         public static string Name()
         {
-            string name = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
-            string ret = name;
-            return ret;
+            return System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
         } // func
 
     } // class

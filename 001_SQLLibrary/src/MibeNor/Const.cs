@@ -990,15 +990,12 @@ namespace MibeNor
             // built into a library, the version and name are the library's, not the starting
             // executable's.
             string ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            string ret = ver.Substring(0, ver.LastIndexOf('.')); // letzten Teil weg (revision) - für den Anwender relevant
-            return ret;
+            return ver.Substring(0, ver.LastIndexOf('.')); // letzten Teil weg (revision) - für den Anwender relevant
         } // func
 
         public static string Name()
         {
-            string name = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
-            string ret = name;
-            return ret;
+            return System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
         } // func
 
     } // class
