@@ -1036,8 +1036,7 @@ namespace MibeNor
             // The vertical position ignores the child's height. It is always the parent's Y plus
             // parentsDeltaY plus a fixed 20. Example: Y 50 and delta 30 give 100.
             int y = parentsLocation.Y + parentsDeltaY + 20; // form wird immer 20 tiefer gelegt
-            System.Drawing.Point startLocation = new System.Drawing.Point(x, y);
-            return startLocation;
+            return new System.Drawing.Point(x, y);
         } // func
     } // Class
 } // Library
