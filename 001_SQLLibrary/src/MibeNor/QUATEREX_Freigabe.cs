@@ -20,8 +20,7 @@ namespace MibeNor
             {
                 return (false);
             }
-            string strDatei = TEST_FREIGABE;
-            string tmpPathSource = Path.Combine(directory, strDatei);
+            string tmpPathSource = Path.Combine(directory, TEST_FREIGABE);
             try
             {
                 // A create failure is swallowed. The result then depends only on whether the test
