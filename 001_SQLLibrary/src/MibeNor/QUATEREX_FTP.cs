@@ -143,7 +143,7 @@ namespace MibeNor
                 dsPaket.ReturCodeOK = Convert.ToUInt32(str);
             }
 
-            dsPaket.Prioritaet = 3;
+            dsPaket.Prioritaet = Const.PAKET_PRIORITAET_STANDARD;
             dsPaket.Datum = DateTime.Now.Date;
             dsPaket.NotShown = false;
 
