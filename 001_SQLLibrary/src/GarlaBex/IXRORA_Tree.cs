@@ -117,7 +117,6 @@ namespace GarlaBex
         protected override void OnDrawNode(DrawTreeNodeEventArgs e)
         {
             // Variables
-            TreeNodeStates state = e.State;
             // A node without its own font inherits the tree's font; NodeFont is null in that case.
             Font fnt = e.Node.NodeFont ?? e.Node.TreeView.Font;
             Color fore = e.Node.ForeColor;
