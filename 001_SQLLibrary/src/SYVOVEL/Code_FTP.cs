@@ -524,9 +524,7 @@ namespace SYVOVEL
 
                 Log.schreibe_Logdatei(filepath + " Download Fertig, status: " + response.StatusDescription.ToString(), H);
 
-                int tmp = Convert.ToInt16(response.StatusCode);
-
-                return tmp;
+                return Convert.ToInt16(response.StatusCode);
             } //end try
             catch (WebException ex)
             {

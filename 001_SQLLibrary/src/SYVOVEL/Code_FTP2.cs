@@ -490,8 +490,7 @@ namespace SYVOVEL
                 {
                     client.Connect();
                 }
-                var contents = client.GetListing(folder);
-                return contents;
+                return client.GetListing(folder);
             }
             catch(Exception error)
             {

@@ -269,8 +269,7 @@ namespace SYVOVEL
 
         public SQLiteConnection DB_oeffnen()
         {
-            SQLiteConnection connection = SQL_Main.Open(ti.settings.dbQUATEREX, ti.settings.dbQUATEREX_Kennwort);
-            return connection;
+            return SQL_Main.Open(ti.settings.dbQUATEREX, ti.settings.dbQUATEREX_Kennwort);
         }
 
         /// <summary>

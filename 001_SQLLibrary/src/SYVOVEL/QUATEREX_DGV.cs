@@ -929,10 +929,7 @@ namespace SYVOVEL
         /// </summary>
         public Paket getFtpPaketbyIDX(int IDX)
         {
-            Paket returnPaket = new Paket();
-
-            returnPaket = _Daten_Liste.Find(p => p._Paket.IDX == IDX);
-            return returnPaket;
+            return _Daten_Liste.Find(p => p._Paket.IDX == IDX);
         }
 
 
