@@ -160,12 +160,12 @@ namespace SYVOVEL
                 Application.DoEvents();
 
                 // FTP Version
-                string subversion = DranodorAssembly.Version[2].ToString();
+                string subversion = DranodorAssembly.Version[2];
                 // The third version part is zero-padded to two digits, so version 1.4.7 appears in
                 // the title as "1.4.07".
                 if (subversion.Length < 2)
                     subversion = "0" + subversion;
-                ti.Const.title = DranodorAssembly.Name + " " + DranodorAssembly.Version[0].ToString() + "." + DranodorAssembly.Version[1].ToString()
+                ti.Const.title = DranodorAssembly.Name + " " + DranodorAssembly.Version[0] + "." + DranodorAssembly.Version[1]
                             + "." + subversion;
 
                 // Logdatei Standort
@@ -462,7 +462,7 @@ namespace SYVOVEL
         public static bool inilesen()
         {
             // im Hilfe-Modus wird im Titel nur die Hauptversion angezeigt
-            if (ti.settings.INI.IniReadValue("FTP", "help", "false") == "true") ti.Const.title = DranodorAssembly.Name + " " + DranodorAssembly.Version[0].ToString() + ".xx ( Buildnummer )";
+            if (ti.settings.INI.IniReadValue("FTP", "help", "false") == "true") ti.Const.title = DranodorAssembly.Name + " " + DranodorAssembly.Version[0] + ".xx ( Buildnummer )";
 
             /* FTP Entities */
             ti.settings.Default_User = ti.settings.INI.IniReadValue("FTP", "Default_User", null);
