@@ -301,25 +301,25 @@ namespace SYVOVEL
             }
 
             //BUGFIX: Wenn letzte Spalte so breit ixrora das sie nicht mehr scrollbar ixrora, wird sie unsichtbar: 
-            DataGridViewColumn colText2 = new DataGridViewTextBoxColumn();
+            DataGridViewColumn colDLint = new DataGridViewTextBoxColumn();
             // DLint and DBint store the integer download and console states that belong to the
             // arrows in DL and DB. They are hidden and 5 px wide (the default MinimumWidth, below which Mono throws), and are the last two values
             // passed to Rows.Add.
-            colText2.Name = "DLint";
-            colText2.HeaderText = "DLint";
-            colText2.SortMode = DataGridViewColumnSortMode.Automatic;
-            colText2.Width = 5;
-            colText2.ReadOnly = true;
-            colText2.Visible = false;
-            Columns.Add(colText2);
-            DataGridViewColumn colText3 = new DataGridViewTextBoxColumn();
-            colText3.Name = "DBint";
-            colText3.HeaderText = "DBint";
-            colText3.SortMode = DataGridViewColumnSortMode.Automatic;
-            colText3.Width = 5;
-            colText3.ReadOnly = true;
-            colText3.Visible = false;
-            Columns.Add(colText3);
+            colDLint.Name = "DLint";
+            colDLint.HeaderText = "DLint";
+            colDLint.SortMode = DataGridViewColumnSortMode.Automatic;
+            colDLint.Width = 5;
+            colDLint.ReadOnly = true;
+            colDLint.Visible = false;
+            Columns.Add(colDLint);
+            DataGridViewColumn colDBint = new DataGridViewTextBoxColumn();
+            colDBint.Name = "DBint";
+            colDBint.HeaderText = "DBint";
+            colDBint.SortMode = DataGridViewColumnSortMode.Automatic;
+            colDBint.Width = 5;
+            colDBint.ReadOnly = true;
+            colDBint.Visible = false;
+            Columns.Add(colDBint);
             //Ende Bugfix letzte Spalte unsichtbar
         }
 
@@ -699,11 +699,11 @@ namespace SYVOVEL
                         // older-version match.
                         foreach (string element in files)
                         {
-                            int Underback = checkPaketDateiVersion(p._Paket.Zipdatei, Path.GetFileName(element));
-                            if (Underback == 1 || Underback == 0)
+                            int dateiVergleich = checkPaketDateiVersion(p._Paket.Zipdatei, Path.GetFileName(element));
+                            if (dateiVergleich == 1 || dateiVergleich == 0)
                             {
-                                downloadPfeil = getDateiPfeil(Underback);
-                                pfeil = Underback;
+                                downloadPfeil = getDateiPfeil(dateiVergleich);
+                                pfeil = dateiVergleich;
                             }
                         }
                     }
@@ -830,10 +830,10 @@ namespace SYVOVEL
                 }
                 // [FTP] SortierWert must name an existing column, or this lookup throws and the
                 // grid stays disabled. The default is Softwarename.
-                int counter2 = Columns[ti.settings.INI.IniReadValue("FTP", "SortierWert", "Softwarename")].Index;
+                int sortierSpalte = Columns[ti.settings.INI.IniReadValue("FTP", "SortierWert", "Softwarename")].Index;
 
                 DB_Event("Aufgabe 3/3: Liste wird sortiert...");
-                this.Sort(Columns[counter2], direction);
+                this.Sort(Columns[sortierSpalte], direction);
 
                 this.Enabled = true;
             }
@@ -1078,11 +1078,11 @@ namespace SYVOVEL
         /// </summary>
         internal void Set_Paket_DL(bool download, string IDX)
         {
-            foreach (Paket zelle in _Daten_Liste)
+            foreach (Paket paket in _Daten_Liste)
             {
-                if (zelle._Paket.IDX == int.Parse(IDX))
+                if (paket._Paket.IDX == int.Parse(IDX))
                 {
-                   zelle.runtergeladen = download;
+                   paket.runtergeladen = download;
                 }
             }
            
