@@ -241,8 +241,8 @@ namespace SYVOVEL
                         // Event 2 tells listeners that this package has started transferring.
                         OnPaketEvent(2, paket);
 
-                        Stream streamReader = verbindung.OpenRead(filepath);
-                        StreamReader stream = new StreamReader(streamReader);
+                        Stream ftpStream = verbindung.OpenRead(filepath);
+                        StreamReader reader = new StreamReader(ftpStream);
 
                         try
                         {
@@ -250,7 +250,7 @@ namespace SYVOVEL
                             {                                       
                                 int Length = 4096;
                                 Byte[] ersteDaten = new Byte[Length];
-                                int bytesRead = streamReader.Read(ersteDaten, 0, Length);
+                                int bytesRead = ftpStream.Read(ersteDaten, 0, Length);
 
                                 int gelesen = 0;
                                 // Setting cancel_all_dls stops the copy loop after the current
@@ -259,7 +259,7 @@ namespace SYVOVEL
                                 while (bytesRead > 0 && !cancel_all_dls)
                                 {
                                     writeStream.Write(ersteDaten, 0, bytesRead);
-                                    bytesRead = streamReader.Read(ersteDaten, 0, Length);
+                                    bytesRead = ftpStream.Read(ersteDaten, 0, Length);
                                     gelesen = gelesen + bytesRead;
 
                                     int divisor = 1;
@@ -292,7 +292,7 @@ namespace SYVOVEL
                             // the local file could not be written: the download failed
                             e.Result = 1;
                         }
-                        stream.Close();
+                        reader.Close();
                         
                         // The final server reply is read after the data stream is closed. Its code
                         // becomes the worker result that RunWorkerCompleted parses, unless
@@ -511,37 +511,37 @@ namespace SYVOVEL
                 client.Connect();
             }
 
-            Stream streamReader = null;
-            StreamReader stream = null;
+            Stream ftpStream = null;
+            StreamReader reader = null;
             FtpReply Abschlussmeldung;
 
             try
             {
-                streamReader = client.OpenRead(filepath);
-                stream = new StreamReader(streamReader);
+                ftpStream = client.OpenRead(filepath);
+                reader = new StreamReader(ftpStream);
                 using (FileStream writeStream = new FileStream(destinationFile, FileMode.Create))
                 {
                     int Length = 4096;
                     Byte[] ersteDaten = new Byte[Length];
-                    int bytesRead = streamReader.Read(ersteDaten, 0, Length);
+                    int bytesRead = ftpStream.Read(ersteDaten, 0, Length);
 
                     int gelesen = 0;
                     while (bytesRead > 0 && !cancel_all_dls)
                     {
                         writeStream.Write(ersteDaten, 0, bytesRead);
-                        bytesRead = streamReader.Read(ersteDaten, 0, Length);
+                        bytesRead = ftpStream.Read(ersteDaten, 0, Length);
                         gelesen = gelesen + bytesRead;
                     }
 
                     writeStream.Close();
-                    streamReader.Close();
-                    stream.Close();
+                    ftpStream.Close();
+                    reader.Close();
 
                     Abschlussmeldung = client.GetReply();
 
                     writeStream.Dispose();
-                    streamReader.Dispose();
-                    stream.Dispose();
+                    ftpStream.Dispose();
+                    reader.Dispose();
                 }
             }
             catch (Exception error)
@@ -551,7 +551,7 @@ namespace SYVOVEL
             }
             finally
             {
-                stream?.Close();
+                reader?.Close();
             }
             return Int32.Parse(Abschlussmeldung.Code);
         }
@@ -662,14 +662,14 @@ namespace SYVOVEL
 
             try
             {  
-                Stream streamReader = client.OpenRead(path);
-                StreamReader reader = new StreamReader(streamReader);
+                Stream ftpStream = client.OpenRead(path);
+                StreamReader reader = new StreamReader(ftpStream);
 
                 using (FileStream writeStream = new FileStream(Path.Combine(tmpPath, "ftp_test.tmp"), FileMode.Create))
                 {
                     int Length = 512;
                     Byte[] buffer = new Byte[Length];
-                    int bytesRead = streamReader.Read(buffer, 0, Length);
+                    int bytesRead = ftpStream.Read(buffer, 0, Length);
                     
                     int gelesen = 0;
                     // At most about 2048 bytes plus one 512-byte block are copied. That is enough
@@ -677,12 +677,12 @@ namespace SYVOVEL
                     while (bytesRead > 0 && gelesen < 2048)
                     {
                         writeStream.Write(buffer, 0, bytesRead);
-                        bytesRead = streamReader.Read(buffer, 0, Length);
+                        bytesRead = ftpStream.Read(buffer, 0, Length);
                         gelesen = gelesen + bytesRead;
                     }
 
                     writeStream.Close();
-                    streamReader.Close();
+                    ftpStream.Close();
                     reader.Close();
 
 
@@ -691,7 +691,7 @@ namespace SYVOVEL
                     client.GetReply();
 
                     writeStream.Dispose();
-                    streamReader.Dispose();
+                    ftpStream.Dispose();
                     reader.Dispose();
 
 
