@@ -322,8 +322,8 @@ namespace SYVOVEL
                                     }
 
 
-                                _02GUI.Sub.GUI_Login Fenster1 = new _02GUI.Sub.GUI_Login(ti.Const.title);
-                                Fenster1.StartPosition = FormStartPosition.CenterScreen;
+                                _02GUI.Sub.GUI_Login loginFenster = new _02GUI.Sub.GUI_Login(ti.Const.title);
+                                loginFenster.StartPosition = FormStartPosition.CenterScreen;
 
 
                                 /* Sicherstellen, dass Temp-Ordner besteht !! essentiell */
@@ -334,14 +334,14 @@ namespace SYVOVEL
                                 // on screen behind the login window.
                                 Splashscreen.Close();
 
-                                Application.Run(Fenster1); // GUI_Login
+                                Application.Run(loginFenster); // GUI_Login
 
 
-                                if (Fenster1.DBokay)
+                                if (loginFenster.DBokay)
                                 {
                                     string input_user = " [FTP Nutzer: " + ti.settings.INI.IniReadValue("FTP", "USER", ti.settings.Default_User) + ", ";
                                     // hier eine Verbindung zur QUATEREX ixrora aufgebaut.
-                                    var GUI_Haupt = new GUI_Haupt(ti.Const.title + input_user + "Datenbank: " + ti.settings.dbQUATEREX + "]", Fenster1.freiePakete);
+                                    var GUI_Haupt = new GUI_Haupt(ti.Const.title + input_user + "Datenbank: " + ti.settings.dbQUATEREX + "]", loginFenster.freiePakete);
 
                                     Application.Run(GUI_Haupt);
                                     // The window position is saved after the main window's message
