@@ -267,14 +267,14 @@ namespace SYVOVEL
                                         int gesamt = (int)Paket.GroesseZip / teiler;
                                         bw.ReportProgress((data / 1000 * 100 / gesamt));
 
-                                        TabelleFtpPakete Paket_month = new TabelleFtpPakete();
+                                        TabelleFtpPakete Paket_Fortschritt = new TabelleFtpPakete();
                                         // This assigns the same object, so GroesseZip on the
                                         // original package is overwritten with the byte count read
                                         // so far.
-                                        Paket_month = Paket;
+                                        Paket_Fortschritt = Paket;
 
-                                        Paket_month.GroesseZip = data;
-                                        OnPaketEvent(2, Paket_month);
+                                        Paket_Fortschritt.GroesseZip = data;
+                                        OnPaketEvent(2, Paket_Fortschritt);
                                     }
 
                                     os.Close();
