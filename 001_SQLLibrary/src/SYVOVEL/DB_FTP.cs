@@ -108,9 +108,6 @@ namespace SYVOVEL
         public Paket RowInDS(DataRow rw)
         {
             Paket ds = new Paket();
-            // Writing _Paket's fields right after the default constructor works only if
-            // TabelleFtpPakete is a struct or is created somewhere unseen. Paket's constructor
-            // does not set it.
             ds._Paket.IDX = Convert.ToInt32(rw["IDX"]);
             ds._Paket.Softwarename = Convert.ToString(rw["Softwarename"]);
             ds._Paket.Softwareversion = Convert.ToString(rw["Softwareversion"]);
