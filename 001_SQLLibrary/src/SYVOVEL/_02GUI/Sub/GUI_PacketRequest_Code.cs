@@ -41,8 +41,7 @@ namespace SYVOVEL._02GUI.Sub
             }
             // The local "test.pdf" must already have been written by CreatePDF; both methods share
             // this relative path in the current working directory.
-            var login = FTP.Code.upload_file("test.pdf", "home/PaketAnfragen/paketanfrage" + randomcode + ".pdf");
-            return login;
+            return FTP.Code.upload_file("test.pdf", "home/PaketAnfragen/paketanfrage" + randomcode + ".pdf");
         }
 
         public struct packet_request_infos
