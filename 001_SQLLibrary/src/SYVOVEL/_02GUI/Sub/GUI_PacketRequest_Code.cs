@@ -87,8 +87,7 @@ namespace SYVOVEL._02GUI.Sub
             Font normalsmalltextitalic = FontFactory.GetFont("Arial", 8, Font.ITALIC);
 
 
-            Paragraph para = CreateParagraph("Paket Anfrage für: " + infos.kdnnr, header);
-            pdfdoc.Add(para);
+            pdfdoc.Add(CreateParagraph("Paket Anfrage für: " + infos.kdnnr, header));
             pdfdoc.Add(AddEmptyParagraph());
             pdfdoc.Add(AddEmptyParagraph());
 
@@ -142,7 +141,7 @@ namespace SYVOVEL._02GUI.Sub
         {
             // Only the remembered contact fields are filled; every other field keeps its default
             // (null strings, false flags, DateTime.MinValue).
-            packet_request_infos infos = new packet_request_infos()
+            return new packet_request_infos()
             {
                 sex = INI.IniReadValue("FTP", "pak_req_sex", ""),
                 name = INI.IniReadValue("FTP", "pak_req_name", ""),
@@ -150,13 +149,10 @@ namespace SYVOVEL._02GUI.Sub
                 email = INI.IniReadValue("FTP", "pak_req_email", "")
 
             };
-
-            return infos;
         }
         public static Paragraph CreateParagraph(string text, Font font)
         {
-            var paragraph = new Paragraph(new Chunk(text, font));
-            return paragraph;
+            return new Paragraph(new Chunk(text, font));
         }
         /// <summary>
         /// Returns a new paragraph on each call, because the same element instance is not added
@@ -164,9 +160,7 @@ namespace SYVOVEL._02GUI.Sub
         /// </summary>
         public static Paragraph AddEmptyParagraph()
         {
-            var font = FontFactory.GetFont("Tahoma", 10);
-            var text = Environment.NewLine;
-            return CreateParagraph(text, font);
+            return CreateParagraph(Environment.NewLine, FontFactory.GetFont("Tahoma", 10));
         }
 
         /// <summary>
