@@ -7,8 +7,7 @@ namespace SYVOVEL._03Zusatzklassen
         public string display_version()
         {
             // Always shows both parts, so version 3.0 displays as "3.0".
-            string version = major.ToString() + "." + minor.ToString();
-            return version;
+            return major.ToString() + "." + minor.ToString();
         }
     }
 }
