@@ -111,9 +111,9 @@ namespace SYVOVEL._02GUI.Sub
 
             if (!WP.IsBypassed(uri))
             {
-                var Proxy_url_builder = WP.GetProxy(uri);
-                var Proxy_IP = Proxy_url_builder.Host;
-                var Proxy_PORT = Proxy_url_builder.Port.ToString();
+                var Proxy_uri = WP.GetProxy(uri);
+                var Proxy_IP = Proxy_uri.Host;
+                var Proxy_PORT = Proxy_uri.Port.ToString();
                 Console.WriteLine("Proxy: {0}, Port: {1}", Proxy_IP, Proxy_PORT);
 
                 return new[] {Proxy_IP, Proxy_PORT};
