@@ -70,7 +70,7 @@ namespace SYVOVEL._02GUI.Sub
             string filename = "test.pdf";
             pdfdoc = new Document();
             // FileMode.Create overwrites any previous "test.pdf"; the stream is released only after
-            // pdfdoc.Close() (the served iTextSharp flushes it but leaves it open), so an exception
+            // pdfdoc.Close() (iTextSharp flushes it but leaves it open), so an exception
             // before that leaves the file open.
             FileStream pdfstream = new FileStream(filename, FileMode.Create);
             PdfWriter writer = PdfWriter.GetInstance(pdfdoc, pdfstream);
