@@ -268,9 +268,9 @@ namespace SYVOVEL
                                         bw.ReportProgress((data / 1000 * 100 / gesamt));
 
                                         TabelleFtpPakete Paket_Fortschritt = new TabelleFtpPakete();
-                                        // This assigns the same object, so GroesseZip on the
-                                        // original package is overwritten with the byte count read
-                                        // so far.
+                                        // TabelleFtpPakete is a struct, so this is a copy: the
+                                        // original package keeps its GroesseZip, and the copy
+                                        // carries the byte count read so far.
                                         Paket_Fortschritt = Paket;
 
                                         Paket_Fortschritt.GroesseZip = data;
