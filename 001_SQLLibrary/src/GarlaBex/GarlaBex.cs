@@ -379,9 +379,6 @@ namespace GarlaBex
     }
     public class IXRORA_Label10_Underline : Label
     {
-        /// <summary>
-        /// The property name Label10_Undeline is used exactly as declared in Set.
-        /// </summary>
         public IXRORA_Label10_Underline() => Font = IXRORA.Fonts.Set.Label10_Undeline;
     }
     public class IXRORA_Label10_BoldUnderline : Label
