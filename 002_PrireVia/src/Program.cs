@@ -157,12 +157,12 @@ namespace PrireVia
                     MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.DefaultDesktopOnly) == DialogResult.Yes)
                 {
-                     OpenFileDialog saveFileDialog = new OpenFileDialog
+                    OpenFileDialog openFileDialog = new OpenFileDialog
                     {
                         Filter = "exe files (*.exe)|*.exe"
                     };
-                    saveFileDialog.ShowDialog();
-                    string exe = saveFileDialog.FileName;
+                    openFileDialog.ShowDialog();
+                    string exe = openFileDialog.FileName;
                     // The ProductVersion check rejects files without a version resource before the
                     // move. The chosen file's own name is not used; UpdateSYVOVEL always targets
                     // QUATEREX-FTP.exe in that folder.
